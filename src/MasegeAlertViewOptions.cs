@@ -1,0 +1,14 @@
+using System;
+
+//MasegeAlertViewのオプション
+public class MasegeAlertViewOptions
+{
+    /// <summary>
+    /// Each button has a title and an Action: cancel here, ok below.
+    /// </summary>
+    public string cancelButtonTitle;
+    public Action cancelButtonDelegate;
+
+    public string okButtonTitle;
+    public Action okButtonDelegate;
+}

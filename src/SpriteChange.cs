@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class SpriteChange : MonoBehaviour
+{
+	[SerializeField]
+	private Image iconImage;
+
+	void Awake()
+	{
+		// The sheet has to be loaded in Awake, before Start asks it for a sprite.
+		SpriteSheetManager.Load("Ryouri1");
+	}
+
+	// Use this for initialization
+	void Start ()
+	{
+		iconImage.sprite = SpriteSheetManager.GetSpriteByName("Ryouri1", "Ryouri1_1");
+	}
+
+}
