@@ -38,8 +38,9 @@ public class FadeIN : MonoBehaviour
 	//コールバックメソッド
 	public void CompleteHandlerIn ()
 	{
-		// _nam picks what happens after the fade: 1 switches to screen 2, 2 switches to screen 3
-		// with Story_Move set, and 3 loads the Game scene.
+		// _nam picks what happens after the fade: 1 switches to screen 3 for the opening story
+		// until Story[0] marks it seen and to screen 2 after that, 2 switches to screen 3 with
+		// Story_Move set, and 3 loads the Game scene.
 		_load.SetActive (true);
 		switch (_nam) {
 
@@ -47,7 +48,8 @@ public class FadeIN : MonoBehaviour
 
 			// This needs a RootManager object that carries a DateManager.
 			DateManager _manager = GameObject.Find ("RootManager").GetComponent<DateManager> ();
-			_manager.ScreenChange (2);
+			DateManager.Story_Move = 0;
+			_manager.ScreenChange (DateManager.Story [0] == 0 ? 3 : 2);
 			
 			break;
 			

@@ -95,6 +95,7 @@ public class GameMangaer : MonoBehaviour {
 			// Marks the opening as seen before fading; the fade object must be reactivated because
 			// Start hid it.
 			DateManager.Story[0] = 1;
+			DateManager.DateSaveAll ();
 			SingletonMonoBehaviour<AudioManager>.Instance.StopBGM ();
 
 			_fadeIN_Obj.SetActive(true);
@@ -130,6 +131,7 @@ public class GameMangaer : MonoBehaviour {
 			break;
 		case 19:
 			DateManager.Story[1] = 1;
+			DateManager.DateSaveAll ();
 			SingletonMonoBehaviour<AudioManager>.Instance.StopBGM ();
 			
 			_fadeIN_Obj.SetActive(true);

@@ -1,0 +1,63 @@
+// Stand-in for the Unity engine: sound and animation components. Sound is not played: an
+// AudioSource keeps its clip and playing state; an Animator keeps its parameters.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class AudioClip : Object
+	{
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public bool loop;
+		public float volume = 1f;
+		public bool mute;
+		[EngineState] bool _playing;
+
+		public bool isPlaying { get { return _playing && clip != null; } }
+
+		public void Play ()
+		{
+			_playing = clip != null;
+		}
+
+		public void Stop ()
+		{
+			_playing = false;
+		}
+
+		// A one-shot plays over the current clip; it has ended by the next frame.
+		public void PlayOneShot (AudioClip shot)
+		{
+		}
+	}
+
+	public static class AudioListener
+	{
+		public static float volume = 1f;
+	}
+
+	public class Animator : Behaviour
+	{
+		[EngineState] readonly Dictionary<string, object> _parameters = new Dictionary<string, object> ();
+		public float speed = 1f;
+
+		public void SetInteger (string name, int value) { _parameters [name] = value; }
+
+		public int GetInteger (string name) { object v; return _parameters.TryGetValue (name, out v) && v is int i ? i : 0; }
+
+		public void SetBool (string name, bool value) { _parameters [name] = value; }
+
+		public bool GetBool (string name) { object v; return _parameters.TryGetValue (name, out v) && v is bool b && b; }
+
+		public void SetFloat (string name, float value) { _parameters [name] = value; }
+
+		public float GetFloat (string name) { object v; return _parameters.TryGetValue (name, out v) && v is float f ? f : 0f; }
+
+		public void SetTrigger (string name) { _parameters [name] = true; }
+
+		public void Play (string state) { _parameters ["state"] = state; }
+	}
+}
