@@ -10,7 +10,7 @@ using UnityEngine.UI;
 namespace Host
 {
 	// Starts the game on the engine stand-in and does the engine's part: frames, input, output.
-	// Commands, one a line: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | show | quit.
+	// Commands, one a line: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | show | quit.
 	public static class Program
 	{
 		const float FrameTime = 1f / 30f;
@@ -49,6 +49,9 @@ namespace Host
 			case "tap":
 				Tap (words [1], words.Length > 2 ? int.Parse (words [2]) : 0);
 				break;
+			case "drag":
+				Drag (words [1], int.Parse (words [2]), words [3], int.Parse (words [4]));
+				break;
 			case "show":
 				Show ();
 				break;
@@ -57,7 +60,7 @@ namespace Host
 				Quitted = true;
 				break;
 			default:
-				Console.WriteLine ("commands: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | show | quit");
+				Console.WriteLine ("commands: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | show | quit");
 				break;
 			}
 		}
@@ -100,7 +103,10 @@ namespace Host
 				Console.WriteLine (type + " has no public " + method + " with " + args.Length + " arguments");
 				return;
 			}
-			object[] values = m.GetParameters ().Select ((p, i) => Convert.ChangeType (args [i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray ();
+			// A component parameter (a list's cell) is given as the index of the active one of that type.
+			object[] values = m.GetParameters ().Select ((p, i) => typeof(Component).IsAssignableFrom (p.ParameterType)
+				? Active (p.ParameterType.Name, int.Parse (args [i]))
+				: Convert.ChangeType (args [i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray ();
 			try {
 				m.Invoke (target, values);
 			} catch (TargetInvocationException e) {
@@ -108,7 +114,8 @@ namespace Host
 			}
 		}
 
-		// A pointer tap on the n-th active object with that component: press, then release, a frame each.
+		// A pointer tap on the n-th active object with that component: press, then release, a frame
+		// each; the object's own pointer handlers hear it too.
 		static void Tap (string type, int n)
 		{
 			Component target = Active (type, n);
@@ -118,7 +125,20 @@ namespace Host
 			}
 			Input.Press (target.transform.position);
 			Frame ();
+			UnityEngine.EventSystems.EventSystem.Tap (target.gameObject);
 			Input.Release ();
+			Frame ();
+		}
+
+		// A drag from the n-th object with one component, dropped on the m-th with another.
+		static void Drag (string type, int n, string onto, int m)
+		{
+			Component from = Active (type, n), to = Active (onto, m);
+			if (from == null || to == null) {
+				Console.WriteLine ("no active " + (from == null ? type + " " + n : onto + " " + m));
+				return;
+			}
+			UnityEngine.EventSystems.EventSystem.Drag (from.gameObject, to.gameObject);
 			Frame ();
 		}
 
@@ -131,9 +151,12 @@ namespace Host
 					if (!g.enabled) continue;
 					string alpha = g.color.a < 1f ? string.Format (CultureInfo.InvariantCulture, " (alpha {0:0.00})", g.color.a) : "";
 					if (g is Text t && t.text.Length > 0) Console.WriteLine ("  " + go.transform.Path () + ": " + t.text.Replace ("\n", "\\n") + alpha);
-					if (g is Image i && i.sprite != null) Console.WriteLine ("  " + go.transform.Path () + " [" + i.sprite.name + "]" + alpha);
-					if (g is Image f && f.sprite == null && f.color.a > 0f) Console.WriteLine ("  " + go.transform.Path () + " [overlay]" + alpha);
+					string fill = g is Image im && im.fillAmount < 1f ? string.Format (CultureInfo.InvariantCulture, " (fill {0:0.00})", im.fillAmount) : "";
+					if (g is Image i && i.sprite != null) Console.WriteLine ("  " + go.transform.Path () + " [" + i.sprite.name + "]" + alpha + fill);
+					if (g is Image f && f.sprite == null && f.color.a > 0f && f.color.r + f.color.g + f.color.b == 0f) Console.WriteLine ("  " + go.transform.Path () + " [overlay]" + alpha);
 				}
+				SpriteRenderer r = go.GetComponent<SpriteRenderer> ();
+				if (r != null && r.enabled && r.sprite != null) Console.WriteLine ("  " + go.transform.Path () + " [" + r.sprite.name + "]");
 			}
 			foreach (var drawn in GUI.Drawn) Console.WriteLine (string.Format (CultureInfo.InvariantCulture, "  GUI overlay (alpha {0:0.00})", drawn.Value.a));
 		}

@@ -13,6 +13,7 @@ namespace Host
 			Engine.Scenes ["Title"] = Title;
 			Engine.Scenes ["Story"] = Story;
 			Engine.Scenes ["Loding2"] = Loding2;
+			GameScene.Register ();
 		}
 
 		// The first scene: RootManager (kept across scenes) and the title screen.

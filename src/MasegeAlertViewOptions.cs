@@ -1,7 +1,7 @@
 using System;
 
 //MasegeAlertViewのオプション
-public class MasegeAlertViewOptions
+public class AlertViewOptions
 {
     /// <summary>
     /// Each button has a title and an Action: cancel here, ok below.

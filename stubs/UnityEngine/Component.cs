@@ -41,6 +41,15 @@ namespace UnityEngine
 			return _gameObject.GetComponentsInChildren<T> (includeInactive);
 		}
 
+		public T GetComponentInParent<T> ()
+		{
+			for (Transform t = transform; t != null; t = t.parent) {
+				T found = t.gameObject.GetComponent<T> ();
+				if (found != null) return found;
+			}
+			return default(T);
+		}
+
 		public void SendMessage (string methodName, SendMessageOptions options)
 		{
 			_gameObject.SendMessage (methodName, null, options);

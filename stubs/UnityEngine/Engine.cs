@@ -142,9 +142,11 @@ namespace UnityEngine
 			QuitRequested = true;
 		}
 
+		// Behaviours that wake during this pass start in the next frame.
 		static void RunStarts ()
 		{
-			for (int i = 0; i < _behaviours.Count; i++) {
+			int count = _behaviours.Count;
+			for (int i = 0; i < count && i < _behaviours.Count; i++) {
 				MonoBehaviour b = _behaviours [i];
 				if (b._started || !b._onEnabled || b._destroyed) continue;
 				b._started = true;

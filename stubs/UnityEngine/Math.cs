@@ -218,6 +218,11 @@ namespace UnityEngine
 
 		public static int RoundToInt (float f) { return (int)Math.Round (f, MidpointRounding.ToEven); }
 
+		public static float MoveTowards (float current, float target, float maxDelta)
+		{
+			return Abs (target - current) <= maxDelta ? target : current + Math.Sign (target - current) * maxDelta;
+		}
+
 		public static float Repeat (float t, float length) { return Clamp (t - Floor (t / length) * length, 0f, length); }
 
 		public static float PingPong (float t, float length)

@@ -131,13 +131,19 @@ namespace UnityEngine
 			foreach (KeyValuePair<object, object> pair in new List<KeyValuePair<object, object>> (map)) {
 				if (pair.Key is Component from) CopyFields (from, (Component)pair.Value, map);
 			}
-			copy._asset = false;
+			Live (copy);
 			Engine.Adopt (copy);
 			if (parent != null) copy.transform.SetParent (parent, false);
 			if (position.HasValue) copy.transform.position = position.Value;
 			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
 			Engine.Activated (copy);
 			return original is GameObject ? copy : (Object)map [original];
+		}
+
+		static void Live (GameObject go)
+		{
+			go._asset = false;
+			foreach (Transform child in go.transform.Children) Live (child.gameObject);
 		}
 
 		static GameObject CopyObject (GameObject source, Dictionary<object, object> map)

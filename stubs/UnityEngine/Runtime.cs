@@ -375,3 +375,8 @@ namespace UnityEngine
 		public static bool GetKeyDown (KeyCode key) { return _keys.Contains (key); }
 	}
 }
+
+// The scripts name the namespace; scene loading goes through Application.LoadLevel.
+namespace UnityEngine.SceneManagement
+{
+}

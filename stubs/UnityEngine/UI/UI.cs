@@ -5,6 +5,12 @@ namespace UnityEngine.UI
 	public class Graphic : Behaviour
 	{
 		public Color color = Color.white;
+		public Material material;
+
+		public RectTransform rectTransform { get { return (RectTransform)transform; } }
+
+		// The nearest Canvas above this graphic.
+		public Canvas canvas { get { return GetComponentInParent<Canvas> (); } }
 	}
 
 	public class Text : Graphic
@@ -17,5 +23,45 @@ namespace UnityEngine.UI
 	{
 		public Sprite sprite;
 		public float fillAmount = 1f;
+	}
+}
+
+namespace UnityEngine.UI
+{
+	public class Button : Behaviour
+	{
+		public bool interactable = true;
+	}
+
+	public class ScrollRect : Behaviour
+	{
+		public RectTransform content;
+	}
+}
+
+namespace UnityEngine
+{
+	public class Material : Object
+	{
+	}
+
+	public class Canvas : Behaviour
+	{
+	}
+
+	public class CanvasGroup : Behaviour
+	{
+		public bool blocksRaycasts = true;
+		public float alpha = 1f;
+	}
+
+	public static class RectTransformUtility
+	{
+		// Screen and world points are the same in the stand-in.
+		public static bool ScreenPointToWorldPointInRectangle (RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
+		{
+			worldPoint = screenPoint;
+			return true;
+		}
 	}
 }

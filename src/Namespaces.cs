@@ -1,0 +1,6 @@
+// 外部ライブラリの名前空間（中身は使っていない）
+namespace LansanorLibrary {
+}
+
+namespace Language {
+}
