@@ -104,7 +104,11 @@ namespace Host
 			Wire (haikei, "target_start", Obj ("Start", menuAll), "target_out", Obj ("Out", menuAll, 0f, -10f));
 			Wire (cafeManager, "_cafeMainManagerPre", CafeMain (serect), "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (cafeTime, "_fadeIN_Ending", EndingFade (canvas));
-			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score);
+			Wire (Add<AdMobManager> (Obj ("AdMobManager", canvas)), "_bannerId", "banner-test", "_interstitialId", "interstitial-test");
+			Add<AdBanerManger> (Obj ("AdBanerManger", canvas));
+			Wire (Add<AdMoveManger> (Obj ("AdMoveManger", canvas)));
+			Add<AdfurikunMovieRewardUtility> (Obj ("AdfurikunMovieRewardUtility", canvas));
+			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score, "_cookMainManagerPre", Kitchen.CookMain (cook.gameObject, tab, score));
 			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (catRoom, "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (credit);
@@ -113,8 +117,6 @@ namespace Host
 				"_cafePoyon", Add<iTweenPoyon> (cafeText.gameObject), "_moneyPoyon", Add<iTweenPoyon> (moneyText.gameObject));
 			Wire (helpMangaer, "_target", 30, "_toumeiMask", 30);
 			Wire (helpChk, "_helpObj", Child (helpMangaer, "helpManger"), "_toumei", Obj ("Toumei", help, 0f, 0f, false));
-			Wire (Add<AdMobManager> (Obj ("AdMobManager", canvas)), "_bannerId", "banner-test", "_interstitialId", "interstitial-test");
-			Add<AdBanerManger> (Obj ("AdBanerManger", canvas));
 			GameObject fadeOut = Image ("FadeOut", canvas).gameObject;
 			fadeOut.GetComponent<Image> ().color = Color.black;
 			Add<FadeOUT> (fadeOut, "_color", new [] { 0f, 0f, 0f });

@@ -118,7 +118,8 @@ namespace Host
 		// each; the object's own pointer handlers hear it too.
 		static void Tap (string type, int n)
 		{
-			Component target = Active (type, n);
+			Component target = Engine.ActiveObjects ().Where (UnityEngine.EventSystems.EventSystem.Hittable)
+				.SelectMany (go => go.GetComponents<Component> ()).Where (c => c.GetType ().Name == type).Skip (n).FirstOrDefault ();
 			if (target == null) {
 				Console.WriteLine ("no active " + type + " " + n);
 				return;

@@ -145,11 +145,11 @@ public class AdMoveManger : MonoBehaviour
 
 		// _au stays null until the first Update, so a request before then goes straight to the
 		// failure path.
+		//ターゲットを格納
+		_obj = obj;
+
 		if (_au != null) {
 
-
-			//ターゲットを格納
-			_obj = obj;
 
 			//動画広告再生
 			this._au.playMovieReward ();

@@ -55,8 +55,7 @@ public class RyouriItemTableViewController : TableViewController<RyouriItemData>
       }//開発済み・開発していない料理分ける
 
       tableData = new List<RyouriItemData>();
-      // Appliance level is 1-based; the zero-based value indexes the max-count table and 5 means
-      // max level.
+      // Appliance level is 1-based; the zero-based value indexes the max-count table.
       int Kigu_num = DateManager.Kigu_Level[nam] - 1;
       int Kigu_Max = Ryouri_Open.Count;
       for(int i = 0; i < Kigu_Max; i++)

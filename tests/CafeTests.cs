@@ -5,7 +5,7 @@ using Xunit;
 public class CafeTests
 {
 	// A save past the tutorials: coffee, café latte and an egg dish on the counter, cat 4 seated.
-	static void OpenCafe (int coffee = 6)
+	public static void OpenCafe (int coffee = 6)
 	{
 		Play.Start ();
 		Play.Wait (1f);
@@ -13,6 +13,7 @@ public class CafeTests
 		DateManager.Ryouri_Cnt [0] = coffee;
 		DateManager.Ryouri_Cnt [1] = 4;
 		DateManager.Ryouri_Cnt [2] = 3;
+		DateManager.Kaihatu_Ryouri [1] = DateManager.Kaihatu_Ryouri [2] = 1;
 		DateManager.N_Seki [0] = 4;
 		DateManager.Neko_Level [4] = 1;
 		DateManager.Neko_Tai_Cnt [4] = 50;

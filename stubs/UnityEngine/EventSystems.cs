@@ -25,7 +25,18 @@ namespace UnityEngine.EventSystems
 	{
 		static T[] Handlers<T> (GameObject go)
 		{
-			return go != null && go.activeInHierarchy ? go.GetComponents<T> () : new T[0];
+			return go != null && Hittable (go) ? go.GetComponents<T> () : new T[0];
+		}
+
+		// An active object the pointer can hit: one with 2D colliders needs an enabled one.
+		public static bool Hittable (GameObject go)
+		{
+			if (!go.activeInHierarchy) return false;
+			Collider2D[] colliders = go.GetComponents<Collider2D> ();
+			foreach (Collider2D c in colliders) {
+				if (c.enabled) return true;
+			}
+			return colliders.Length == 0;
 		}
 
 		static PointerEventData Data (GameObject go)
