@@ -108,7 +108,8 @@ namespace Host
 			Add<AdBanerManger> (Obj ("AdBanerManger", canvas));
 			Wire (Add<AdMoveManger> (Obj ("AdMoveManger", canvas)));
 			Add<AdfurikunMovieRewardUtility> (Obj ("AdfurikunMovieRewardUtility", canvas));
-			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score, "_cookMainManagerPre", Kitchen.CookMain (cook.gameObject, tab, score));
+			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score, "_cookMainManagerPre", Kitchen.CookMain (cook.gameObject, tab, score),
+				"_kaihatuMainManagerPre", Kaihatu.KaihatuMain (cook.gameObject));
 			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (catRoom, "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (credit);
