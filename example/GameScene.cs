@@ -29,6 +29,10 @@ namespace Host
 			Add<Camera> (camera);
 			GameObject canvas = Obj ("Canvas");
 			Add<Canvas> (canvas);
+			Wire (Add<AdMobManager> (Obj ("AdMobManager", canvas)), "_bannerId", "banner-test", "_interstitialId", "interstitial-test");
+			Add<AdBanerManger> (Obj ("AdBanerManger", canvas));
+			Wire (Add<AdMoveManger> (Obj ("AdMoveManger", canvas)));
+			Add<AdfurikunMovieRewardUtility> (Obj ("AdfurikunMovieRewardUtility", canvas));
 
 			// The managers the tabs open, and the café clock (tag "Cafe1").
 			GameObject cafe = Obj ("Cafe", canvas);
@@ -40,7 +44,6 @@ namespace Host
 			MapMangaer mapMangaer = Add<MapMangaer> (map);
 			Add<MapTimeMangaer> (map);
 			CatRoomManager catRoom = Add<CatRoomManager> (Obj ("CatRoom", canvas));
-			CreditMangaer credit = Add<CreditMangaer> (Obj ("Credit", canvas));
 
 			// The counter strip: one slot per drink and food stand, a slot's dish can be tapped or dragged.
 			GameObject menuObj = Obj ("MenuManagaer", canvas);
@@ -97,6 +100,7 @@ namespace Host
 				tabs [i] = Image ("Tab" + (i + 1), tab, "menu_off", -6f + 3f * i, 0f);
 				icons [i] = Obj ("Icon" + (i + 1), menuAll, -6f + 3f * i, -5f);
 			}
+			Extras.Game (canvas, score);
 
 			Wire (menu, "_tabBar", tab, "_menu_All", menuAll, "_menu_Icon", icons, "_menu_Ryouri", strip,
 				"_menuImage", tabs, "_chkImgae", 5, "_menuCafe_Open", Sprite ("menu_cafe_open"), "_menuCafe_Cloze", Sprite ("menu_cafe_close"),
@@ -104,15 +108,10 @@ namespace Host
 			Wire (haikei, "target_start", Obj ("Start", menuAll), "target_out", Obj ("Out", menuAll, 0f, -10f));
 			Wire (cafeManager, "_cafeMainManagerPre", CafeMain (serect), "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (cafeTime, "_fadeIN_Ending", EndingFade (canvas));
-			Wire (Add<AdMobManager> (Obj ("AdMobManager", canvas)), "_bannerId", "banner-test", "_interstitialId", "interstitial-test");
-			Add<AdBanerManger> (Obj ("AdBanerManger", canvas));
-			Wire (Add<AdMoveManger> (Obj ("AdMoveManger", canvas)));
-			Add<AdfurikunMovieRewardUtility> (Obj ("AdfurikunMovieRewardUtility", canvas));
 			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score, "_cookMainManagerPre", Kitchen.CookMain (cook.gameObject, tab, score),
 				"_kaihatuMainManagerPre", Kaihatu.KaihatuMain (cook.gameObject));
 			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (catRoom, "_menuCanvas", tab, "_scoreCanvas", score);
-			Wire (credit);
 			Text cafeText = Text ("CafeText", score, "", -4f, 5f), moneyText = Text ("MoneyText", score, "", -8f, 5f);
 			Wire (scoreManager, "_cafeText", cafeText, "_moneyText", moneyText, "_cafeLV", Text ("CafeLV", score, "", -1f, 5f),
 				"_cafePoyon", Add<iTweenPoyon> (cafeText.gameObject), "_moneyPoyon", Add<iTweenPoyon> (moneyText.gameObject));

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 namespace Host
 {
 	// Starts the game on the engine stand-in and does the engine's part: frames, input, output.
-	// Commands, one a line: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | show | quit.
+	// Commands, one a line: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | key KEY | show | quit.
 	public static class Program
 	{
 		const float FrameTime = 1f / 30f;
@@ -21,6 +21,8 @@ namespace Host
 				if (args [i] == "--prefs") PlayerPrefs.FilePath = args [i + 1];
 				if (args [i] == "--lang") Application.systemLanguage = args [i + 1] == "en" ? SystemLanguage.English : SystemLanguage.Japanese;
 			}
+			// The game runs as on an Android phone.
+			Application.platform = RuntimePlatform.Android;
 			Scenes.Register ();
 			Engine.LoadScene ("Title");
 			Frame ();
@@ -55,12 +57,15 @@ namespace Host
 			case "show":
 				Show ();
 				break;
+			case "key":
+				Key ((KeyCode)Enum.Parse (typeof(KeyCode), words [1], true));
+				break;
 			case "quit":
 				Engine.Quit ();
 				Quitted = true;
 				break;
 			default:
-				Console.WriteLine ("commands: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | show | quit");
+				Console.WriteLine ("commands: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | key KEY | show | quit");
 				break;
 			}
 		}
@@ -129,6 +134,14 @@ namespace Host
 			UnityEngine.EventSystems.EventSystem.Tap (target.gameObject);
 			Input.Release ();
 			Frame ();
+		}
+
+		// A key held for one frame (escape is Android's back key).
+		static void Key (KeyCode key)
+		{
+			Input.SetKey (key, true);
+			Frame ();
+			Input.SetKey (key, false);
 		}
 
 		// A drag from the n-th object with one component, dropped on the m-th with another.

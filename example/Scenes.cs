@@ -38,6 +38,7 @@ namespace Host
 			GameObject loading = Text ("Loading", canvas, "読み込み中…", 400f, -280f).gameObject;
 			Add<TextLocalizer> (loading, "englishText", "Loading…");
 			Fade ("FadeIn", canvas, 1, loading);
+			Extras.TitleReview (canvas);
 			FadeOut (canvas);
 		}
 

@@ -4,3 +4,9 @@ namespace LansanorLibrary {
 
 namespace Language {
 }
+
+namespace API {
+}
+
+namespace _I2Loc {
+}

@@ -61,12 +61,20 @@ namespace UnityEngine
 		public static SystemLanguage systemLanguage = SystemLanguage.Japanese;
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
 		public static string loadedLevelName = string.Empty;
-		public static string persistentDataPath = System.IO.Path.GetTempPath ();
+		public static string persistentDataPath = System.IO.Path.Combine (System.IO.Path.GetTempPath (), "cafe-game");
 
 		// The scene is swapped at the end of the frame; objects kept by DontDestroyOnLoad stay.
 		public static void LoadLevel (string name)
 		{
 			Engine.RequestLoad (name);
+		}
+
+		// Nothing is drawn, so the screenshot is a blank 1x1 PNG under persistentDataPath.
+		public static void CaptureScreenshot (string filename)
+		{
+			Directory.CreateDirectory (persistentDataPath);
+			File.WriteAllBytes (System.IO.Path.Combine (persistentDataPath, filename), Convert.FromBase64String (
+				"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg=="));
 		}
 
 		public static void OpenURL (string url)
@@ -76,6 +84,7 @@ namespace UnityEngine
 
 		public static void Quit ()
 		{
+			Debug.Log ("[quit]");
 			Engine.Quit ();
 		}
 	}
