@@ -44,6 +44,34 @@ namespace Host
 			GameObject board = Obj ("Board", canvas);
 			Add<BoardManager> (board, "_menuCanvas", canvas.transform.Find ("TabBar").gameObject, "_scoreCanvas", score, "_boardMainManagerPre", Board ());
 			Add<AndroidExit> (Obj ("AndroidExit", canvas));
+			DebugPanel (canvas);
+		}
+
+		// The debug panel: five pages of state and edits; each input field tells its handler.
+		static void DebugPanel (GameObject canvas)
+		{
+			GameObject panel = Obj ("DebugManager", canvas);
+			DebugManager debug = Add<DebugManager> (panel);
+			GameObject[] pages = new GameObject[5];
+			for (int i = 0; i < pages.Length; i++) pages [i] = Obj ("Screen" + i, panel);
+			InputField speed = Field ("Speed", pages [0], debug.TextSpeed), money = Field ("MoneyPoint", pages [0], debug.TextOkane);
+			InputField cafe = Field ("CafePoint", pages [0], debug.TextCafePoint), lv = Field ("CafeLv", pages [0], debug.TextCafeLevel);
+			Text[] kigu = new Text[8];
+			for (int i = 0; i < kigu.Length; i++) kigu [i] = Text ("Kigu" + i, pages [1]);
+			Wire (debug, "_screen", pages, "_speed_text", speed, "_moneyPoint_text", money, "_cafePoint_text", cafe, "_cafeLv_text", lv,
+				"_kyakuUgoki", Text ("KyakuUgoki", pages [0]), "_ryouri_Auto", Text ("RyouriAuto", pages [0]), "_jidou", Text ("Jidou", pages [0]),
+				"_cafeOpen_Text", Text ("CafeOpen", pages [0]), "_kigu_Text", kigu, "_btn_page", Obj ("BtnPage", panel),
+				"_book_nam", Text ("BookNam", pages [2]), "_dai_food_text", Text ("DaiFood", pages [2]), "_dai_drink_text", Text ("DaiDrink", pages [2]),
+				"_ryourNam", new [] { Text ("Ryouri0", pages [3]), Text ("Ryouri1", pages [3]) }, "_text_Kigu_Name", Text ("KiguName", pages [4]),
+				"_text_Kigu_Jyoutai", Text ("KiguJyoutai", pages [4]), "_text_Kigu_Time", Text ("KiguTime", pages [4]),
+				"_text_Kigu_Ryouri", Text ("KiguRyouri", pages [4]), "_text_screen4", Text ("Screen4", pages [4]), "_myHelp", Text ("MyHelp", pages [4]));
+		}
+
+		static InputField Field (string name, GameObject parent, System.Action<string> handler)
+		{
+			InputField field = Add<InputField> (Obj (name, parent));
+			field.onValueChanged.AddListener (handler);
+			return field;
 		}
 
 		// The credits tab: the credit text, the site link, the review button and the share button.

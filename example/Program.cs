@@ -10,7 +10,7 @@ using UnityEngine.UI;
 namespace Host
 {
 	// Starts the game on the engine stand-in and does the engine's part: frames, input, output.
-	// Commands, one a line: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | key KEY | show | quit.
+	// Commands, one a line: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | type NAME [TEXT] | key KEY | show | quit.
 	public static class Program
 	{
 		const float FrameTime = 1f / 30f;
@@ -57,6 +57,10 @@ namespace Host
 			case "show":
 				Show ();
 				break;
+			case "type":
+				Type (words [1], string.Join (" ", words.Skip (2)));
+				Frame ();
+				break;
 			case "key":
 				Key ((KeyCode)Enum.Parse (typeof(KeyCode), words [1], true));
 				break;
@@ -65,7 +69,7 @@ namespace Host
 				Quitted = true;
 				break;
 			default:
-				Console.WriteLine ("commands: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | key KEY | show | quit");
+				Console.WriteLine ("commands: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | type NAME [TEXT] | key KEY | show | quit");
 				break;
 			}
 		}
@@ -136,6 +140,14 @@ namespace Host
 			Frame ();
 		}
 
+		// Typing into the active text field with that object name.
+		static void Type (string name, string text)
+		{
+			InputField field = Engine.ActiveObjects ().Where (go => go.name == name).Select (go => go.GetComponent<InputField> ()).FirstOrDefault (f => f != null);
+			if (field == null) Console.WriteLine ("no active text field " + name);
+			else field.text = text;
+		}
+
 		// A key held for one frame (escape is Android's back key).
 		static void Key (KeyCode key)
 		{
@@ -169,6 +181,8 @@ namespace Host
 					if (g is Image i && i.sprite != null) Console.WriteLine ("  " + go.transform.Path () + " [" + i.sprite.name + "]" + alpha + fill);
 					if (g is Image f && f.sprite == null && f.color.a > 0f && f.color.r + f.color.g + f.color.b == 0f) Console.WriteLine ("  " + go.transform.Path () + " [overlay]" + alpha);
 				}
+				InputField input = go.GetComponent<InputField> ();
+				if (input != null) Console.WriteLine ("  " + go.transform.Path () + " [text field] " + input.text);
 				SpriteRenderer r = go.GetComponent<SpriteRenderer> ();
 				if (r != null && r.enabled && r.sprite != null) Console.WriteLine ("  " + go.transform.Path () + " [" + r.sprite.name + "]");
 			}

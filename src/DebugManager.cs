@@ -238,7 +238,7 @@ public class DebugManager : MonoBehaviour {
 	public void Btn_Title()
 	{
 		DateManager dateManager = GameObject.Find ("RootManager").GetComponent<DateManager> ();
-		dateManager.ScreenChange (0);
+		dateManager.ScreenChange (1);
 	}
 	/// <summary>
 	/// Btn_料理自動設置・非

@@ -11,6 +11,7 @@ public static class Play
 	{
 		prefs = prefs ?? Path.Combine (Path.GetTempPath (), Path.GetRandomFileName ());
 		Engine.Reset ();
+		DateManager.My_timeScale = 1f;
 		PlayerPrefs.FilePath = prefs;
 		PlayerPrefs.Reload ();
 		Host.Scenes.Register ();

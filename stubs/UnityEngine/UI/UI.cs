@@ -65,3 +65,42 @@ namespace UnityEngine
 		}
 	}
 }
+
+namespace UnityEngine.Events
+{
+	// A list of handlers, as a scene wires a UI event to a script's method.
+	public class UnityEvent<T0>
+	{
+		readonly System.Collections.Generic.List<System.Action<T0>> _calls = new System.Collections.Generic.List<System.Action<T0>> ();
+
+		public void AddListener (System.Action<T0> call)
+		{
+			_calls.Add (call);
+		}
+
+		public void Invoke (T0 arg)
+		{
+			foreach (System.Action<T0> call in _calls.ToArray ()) call (arg);
+		}
+	}
+}
+
+namespace UnityEngine.UI
+{
+	// A text field: setting its text, by typing or from code, tells onValueChanged.
+	public class InputField : Behaviour
+	{
+		public readonly Events.UnityEvent<string> onValueChanged = new Events.UnityEvent<string> ();
+		string _text = string.Empty;
+
+		public string text {
+			get { return _text; }
+			set {
+				value = value ?? string.Empty;
+				if (_text == value) return;
+				_text = value;
+				onValueChanged.Invoke (value);
+			}
+		}
+	}
+}
