@@ -110,7 +110,7 @@ namespace Host
 			Add<AdfurikunMovieRewardUtility> (Obj ("AdfurikunMovieRewardUtility", canvas));
 			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score, "_cookMainManagerPre", Kitchen.CookMain (cook.gameObject, tab, score));
 			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score);
-			Wire (catRoom, "_menuCanvas", tab, "_scoreCanvas", score);
+			Wire (catRoom, "_menuCanvas", tab, "_scoreCanvas", score, "_catMainManagerPre", CatRoomTab.CatMain (catRoom.gameObject));
 			Wire (credit);
 			Text cafeText = Text ("CafeText", score, "", -4f, 5f), moneyText = Text ("MoneyText", score, "", -8f, 5f);
 			Wire (scoreManager, "_cafeText", cafeText, "_moneyText", moneyText, "_cafeLV", Text ("CafeLV", score, "", -1f, 5f),
@@ -236,7 +236,7 @@ namespace Host
 		}
 
 		// The stamina and level bars shown over a tapped cat.
-		static GameObject CatLevelCanvas (GameObject parent)
+		internal static GameObject CatLevelCanvas (GameObject parent)
 		{
 			GameObject canvas = Obj ("CatLevelCanvas", parent, 0f, 0f, false);
 			BarMove tai = Wire (Add<BarMove> (Obj ("Bar_Tai", canvas, 0f, 1.2f)), "_gauge", Image ("Gauge", canvas, "gauge_tai"));
@@ -275,7 +275,7 @@ namespace Host
 		}
 
 		// A cat: the same prefab serves the café (Cat) and the cat room (CatRoom), each removes the other.
-		static GameObject CatPrefab (int n)
+		internal static GameObject CatPrefab (int n)
 		{
 			GameObject cat = Engine.Prefab ("Cat" + n);
 			Add<SpriteRenderer> (cat).sprite = Sprite ("cat_" + n);

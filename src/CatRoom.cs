@@ -55,8 +55,6 @@ public class CatRoom : MonoBehaviour {
 	{
 		if (!_tap_Ng) {
 			_catMainMangaer.Cat_Tap (_syu, _cafe_chk);
-			// Flips the local café flag after opening the panel with the old value.
-			_cafe_chk = !_cafe_chk;
 		}
 	}
 
