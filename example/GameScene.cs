@@ -104,7 +104,8 @@ namespace Host
 
 			Wire (menu, "_tabBar", tab, "_menu_All", menuAll, "_menu_Icon", icons, "_menu_Ryouri", strip,
 				"_menuImage", tabs, "_chkImgae", 5, "_menuCafe_Open", Sprite ("menu_cafe_open"), "_menuCafe_Cloze", Sprite ("menu_cafe_close"),
-				"_menu_On", Sprite ("menu_on"), "_menu_Off", Sprite ("menu_off"), "_cafeMenuImage", Image ("BtnMenuCafe", canvas, "menu_cafe_close", 8f, -7f), "_scoreCanvas", score);
+				"_menu_On", Sprite ("menu_on"), "_menu_Off", Sprite ("menu_off"), "_cafeMenuImage", Image ("BtnMenuCafe", canvas, "menu_cafe_close", 8f, -7f), "_scoreCanvas", score,
+				"_yajiObj", Add<YuraYuraUpDown> (Image ("Yajirushi", canvas, "yajirushi", 8f, -5.5f).gameObject, "habaWidth", 0.3f, "_speedX", 0.5f).gameObject);
 			Wire (haikei, "target_start", Obj ("Start", menuAll), "target_out", Obj ("Out", menuAll, 0f, -10f));
 			Wire (cafeManager, "_cafeMainManagerPre", CafeMain (serect), "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (cafeTime, "_fadeIN_Ending", EndingFade (canvas));
@@ -113,13 +114,22 @@ namespace Host
 			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (catRoom, "_menuCanvas", tab, "_scoreCanvas", score, "_catMainManagerPre", CatRoomTab.CatMain (catRoom.gameObject));
 			Text cafeText = Text ("CafeText", score, "", -4f, 5f), moneyText = Text ("MoneyText", score, "", -8f, 5f);
+			Add<ScoreGet> (score);
+			Add<CafePointMangaer> (cafeText.gameObject);
 			Wire (scoreManager, "_cafeText", cafeText, "_moneyText", moneyText, "_cafeLV", Text ("CafeLV", score, "", -1f, 5f),
 				"_cafePoyon", Add<iTweenPoyon> (cafeText.gameObject), "_moneyPoyon", Add<iTweenPoyon> (moneyText.gameObject));
-			Wire (helpMangaer, "_target", 30, "_toumeiMask", 30);
+			Wire (helpMangaer, "_target", 30, "_toumeiMask", 30, "_yubi1", Finger (help, "Yubi1"), "_yubi2", Finger (help, "Yubi2"));
 			Wire (helpChk, "_helpObj", Child (helpMangaer, "helpManger"), "_toumei", Obj ("Toumei", help, 0f, 0f, false));
 			GameObject fadeOut = Image ("FadeOut", canvas).gameObject;
 			fadeOut.GetComponent<Image> ().color = Color.black;
 			Add<FadeOUT> (fadeOut, "_color", new [] { 0f, 0f, 0f });
+		}
+
+		// The tutorial's pointing finger bobs up and down.
+		static GameObject Finger (GameObject help, string name)
+		{
+			return Add<iTweenUpDown> (Image (name, help, "yubi").gameObject, "haba_UpDown", 0.5f, "speed", 1f,
+				"iTween_Loop", iTweenBasic.loopType.loop, "iTween_Easetype", iTweenBasic.easetypeType.linear, "itween_move", true).gameObject;
 		}
 
 		static GameObject Child (Component c, string name)
@@ -163,7 +173,11 @@ namespace Host
 			};
 			GameObject targets = Obj ("Target", main);
 			Transform[] target = new Transform[20];
-			for (int i = 0; i < target.Length; i++) target [i] = Obj ("Target" + i, targets, at [i, 0], at [i, 1]).transform;
+			for (int i = 0; i < target.Length; i++) {
+				target [i] = Obj ("Target" + i, targets, at [i, 0], at [i, 1]).transform;
+				Add<SpriteRenderer> (target [i].gameObject).sprite = Sprite ("target");
+				Add<SpriteVisible> (target [i].gameObject);
+			}
 
 			// The room: floor, walls, chairs and desks for the four seats, the doors.
 			GameObject room = Obj ("Interia", main);
@@ -171,6 +185,8 @@ namespace Host
 			for (int i = 0; i < 4; i++) {
 				chairs [i] = Add<SpriteRenderer> (Obj ("Chair" + i, room, at [i + 2, 0], at [i + 2, 1] - 0.5f));
 				desks [i] = Add<SpriteRenderer> (Obj ("Desk" + i, room, at [i + 2, 0] + 0.8f, at [i + 2, 1]));
+				Add<SpriteKasanariLoad> (chairs [i].gameObject);
+				Add<SpriteKasanariLoad> (desks [i].gameObject);
 			}
 			GameObject door = Obj ("Door", room, -8f, 0f);
 			door.tag = "Door";
@@ -200,7 +216,11 @@ namespace Host
 			}
 
 			// A dish dragged from the counter is dropped on a seat.
-			for (int i = 0; i < 4; i++) Add<Ryouri_Droppable> (Obj ("Seki" + i, main, at [i + 2, 0], at [i + 2, 1]), "_seki_nam", i, "_charPutManager", put);
+			for (int i = 0; i < 4; i++) {
+				GameObject seki = Image ("Seki" + i, main, "seki", at [i + 2, 0], at [i + 2, 1]).gameObject;
+				Add<ImageVisible> (seki);
+				Add<Ryouri_Droppable> (seki, "_seki_nam", i, "_charPutManager", put);
+			}
 
 			// The bars over a tapped cat (tag "CatLevelMangaer"), Suzune, the open/close sign.
 			GameObject level = Obj ("CatLevelMangaer", main);
@@ -210,7 +230,13 @@ namespace Host
 			Add<SpriteRenderer> (suzune).sprite = Sprite ("suzune");
 			GameObject[] spots = new GameObject[6];
 			for (int i = 0; i < 6; i++) spots [i] = Obj ("SuzuneTarget" + i, main, i < 4 ? at [13 + i, 0] : i == 4 ? -2f : 4f, i < 4 ? at [13 + i, 1] + 1f : 3f);
-			Wire (Add<Suzune> (suzune), "_animator", Add<Animator> (suzune), "_target", spots);
+			Animator suzuneAnimator = Add<Animator> (suzune);
+			suzuneAnimator.behaviours.Add (new AttackKickStateMachine ());
+			Wire (Add<Suzune> (suzune), "_animator", suzuneAnimator, "_target", spots);
+			GameObject tyou = Obj ("Tyou", main, -6f, 4f);
+			Add<SpriteRenderer> (tyou).sprite = Sprite ("tyou");
+			Add<iTweenPash> (tyou, "path", new [] { Obj ("TyouPath0", main, 0f, 5f).transform, Obj ("TyouPath1", main, 6f, 4f).transform, Obj ("TyouPath2", main, -6f, 4f).transform },
+				"speed", 12f, "iTween_Loop", iTweenBasic.loopType.loop, "iTween_Easetype", iTweenBasic.easetypeType.linear, "itween_move", true);
 			GameObject ui = Obj ("CafeUI", main);
 			Wire (Add<CafeUIManger> (ui), "_btn_Close", Image ("BtnClose", ui, "cafe_closed", 7f, 4f).gameObject);
 
@@ -253,6 +279,7 @@ namespace Host
 			Add<Animator> (kyaku);
 			Add<BoxCollider2D> (kyaku);
 			Add<SpriteKasanariUpdate> (kyaku);
+			Add<IsRendered> (kyaku);
 			Add<Kyaku> (kyaku, "_yorokobi", Obj ("Yorokobi", kyaku, 0f, 1f), "_ikari", Obj ("Ikari", kyaku, 0f, 1f));
 			GameObject[] points = new GameObject[5], money = new GameObject[5];
 			for (int i = 0; i < 5; i++) {
@@ -281,6 +308,7 @@ namespace Host
 			Add<SpriteRenderer> (cat).sprite = Sprite ("cat_" + n);
 			Add<Animator> (cat);
 			Add<BoxCollider2D> (cat);
+			Add<SpriteLayer> (cat);
 			Add<Cat> (cat);
 			Add<CatRoom> (cat);
 			return cat;

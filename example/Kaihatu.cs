@@ -73,7 +73,7 @@ namespace Host
 			Wire (manager, "_zairyouSerect", serect, "_zairyouController", controller, "_kaihatu_Ok", ok, "_recipi_Name", Text ("Name", ok),
 				"_ryouri_Img", Image ("Ryouri", ok), "_kaihatu_Ng", ng, "_btn_kaihatu_itween", kaihatu, "_kiguPoyon", kiguPoyon,
 				"_btn_kaihatu_off", off, "_fadeScript", Add<FadeScript> (fade, "_obj", main, "_color", new [] { 0f, 0f, 0f }),
-				"_particle_ok", Particles (ok), "_particle_ng", Particles (ng), "_btn_Zairyou", btnZairyou, "_gazouBtn", gazou,
+				"_particle_ok", Particles (ok, true), "_particle_ng", Particles (ng, false), "_btn_Zairyou", btnZairyou, "_gazouBtn", gazou,
 				"_recipeBookAllMangaer", shelf, "_recipeMemo", memo, "_btn_left_itween", left, "_btn_right_itween", right,
 				"ToumeiObj", Obj ("Toumei", main));
 			return main;
@@ -86,9 +86,13 @@ namespace Host
 				"iTween_Easetype", iTweenBasic.easetypeType.easeInOutQuad, "itween_move", move);
 		}
 
-		static Particle_Fall_Up Particles (GameObject panel)
+		// Particles rise and sway for a new dish, or fall and bounce for a failure; each looks random.
+		static Particle_Fall_Up Particles (GameObject panel, bool up)
 		{
 			GameObject particle = Image ("Particle", panel, "particle", 0f, 0f, false).gameObject;
+			Add<SpriteRandom> (particle, "_objSprite", new [] { Sprite ("particle_0"), Sprite ("particle_1"), Sprite ("particle_2") });
+			if (up) Add<YuraYuraUpDown> (particle, "habaWidth", 0.5f, "habaHeight", 6f, "_speedX", 1f, "_speedY", 2f, "_up", true);
+			else Add<Bounce> (particle, "ground", -4f, "cnt", 3);
 			Add<Partcle_destroy> (particle);
 			return Add<Particle_Fall_Up> (Obj ("Particles", panel, 0f, 5f), "_obj", particle, "_syutugenSuu", 20, "_sayuuHaba", 8);
 		}

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 namespace Host
 {
 	// Starts the game on the engine stand-in and does the engine's part: frames, input, output.
-	// Commands, one a line: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | type NAME [TEXT] | key KEY | show | quit.
+	// Commands, one a line: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | pos NAME | type NAME [TEXT] | key KEY | show | quit.
 	public static class Program
 	{
 		const float FrameTime = 1f / 30f;
@@ -57,6 +57,10 @@ namespace Host
 			case "show":
 				Show ();
 				break;
+			case "pos":
+				foreach (GameObject go in Engine.ActiveObjects ().Where (g => g.name == words [1]))
+					Console.WriteLine ("  " + go.transform.Path () + " position " + go.transform.position + " scale " + go.transform.localScale);
+				break;
 			case "type":
 				Type (words [1], string.Join (" ", words.Skip (2)));
 				Frame ();
@@ -69,7 +73,7 @@ namespace Host
 				Quitted = true;
 				break;
 			default:
-				Console.WriteLine ("commands: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | type NAME [TEXT] | key KEY | show | quit");
+				Console.WriteLine ("commands: wait SECONDS | call TYPE METHOD [ARGS] | tap TYPE [N] | drag TYPE N TYPE M | pos NAME | type NAME [TEXT] | key KEY | show | quit");
 				break;
 			}
 		}

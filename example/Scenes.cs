@@ -37,6 +37,12 @@ namespace Host
 			// START fades to black through FadeIN, which then hands over to the game.
 			GameObject loading = Text ("Loading", canvas, "読み込み中…", 400f, -280f).gameObject;
 			Add<TextLocalizer> (loading, "englishText", "Loading…");
+			// Sparkles circle the logo; a dish icon and an invisible tap area over the screen.
+			Add<Circle_motion> (Image ("Kira0", canvas, "kira").gameObject, "px", 0f, "py", 2f, "radius", 3f);
+			Add<Circle_Swirl> (Image ("Kira1", canvas, "kira").gameObject, "px", 0f, "py", 2f);
+			Engine.SpriteSheets ["Ryouri1"] = 4;
+			Add<SpriteChange> (Obj ("RyouriIcon", canvas, 4f, 2f), "iconImage", Image ("Icon", canvas, null, 4f, 2f));
+			Add<ImageVisible> (Image ("TapArea", canvas, "tap_area").gameObject);
 			Fade ("FadeIn", canvas, 1, loading);
 			Extras.TitleReview (canvas);
 			FadeOut (canvas);

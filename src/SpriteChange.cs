@@ -9,13 +9,13 @@ public class SpriteChange : MonoBehaviour
 	void Awake()
 	{
 		// The sheet has to be loaded in Awake, before Start asks it for a sprite.
-		SpriteSheetManager.Load("Ryouri1");
+		MySpriteManager.Sprite_Ryouri.Load("Ryouri1");
 	}
 
 	// Use this for initialization
 	void Start ()
 	{
-		iconImage.sprite = SpriteSheetManager.GetSpriteByName("Ryouri1", "Ryouri1_1");
+		iconImage.sprite = MySpriteManager.Sprite_Ryouri.GetSpriteByName("Ryouri1", "Ryouri1_1");
 	}
 
 }

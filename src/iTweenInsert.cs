@@ -68,7 +68,7 @@ public class iTweenInsert : MonoBehaviour
         iTween.MoveTo(gameObject, iTween.Hash(
             "position", path[0].transform.position,
             "time", this.speed,
-            "easetype", iTween_Easetype[0],
+            "easetype", iTween_Easetype[0].ToString(),
             "oncomplete", "CompleteIn"
         ));
     }
@@ -93,7 +93,7 @@ public class iTweenInsert : MonoBehaviour
         iTween.MoveTo(gameObject, iTween.Hash(
             "position", path[1].transform.position,
             "time", this.speed,
-            "easetype", iTween_Easetype[1],
+            "easetype", iTween_Easetype[1].ToString(),
             "oncomplete", "CompleteOut"
         ));
     }

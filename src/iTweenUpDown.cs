@@ -70,7 +70,7 @@ public class iTweenUpDown : iTweenBasic {
 			//元の位置に戻るとき
 
 			//loop movement
-			iTween.MoveTo (gameObject, iTween.Hash ("path",path[1],"time",speed,"looptype",loop_string,"easetype", easetype_string,"delay",delay_Time,"oncomplete", "CompleteHandler"));
+			iTween.MoveTo (gameObject, iTween.Hash ("position",path[1],"time",speed,"looptype",loop_string,"easetype", easetype_string,"delay",delay_Time,"oncomplete", "CompleteHandler"));
 
 		}
 

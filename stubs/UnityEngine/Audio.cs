@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: sound and animation components. Sound is not played: an
+// Stand-in for the Unity engine: sound and animation components (and state machine behaviours). Sound is not played: an
 // AudioSource keeps its clip and playing state; an Animator keeps its parameters.
 using System.Collections.Generic;
 
@@ -44,7 +44,16 @@ namespace UnityEngine
 		[EngineState] readonly Dictionary<string, object> _parameters = new Dictionary<string, object> ();
 		public float speed = 1f;
 
-		public void SetInteger (string name, int value) { _parameters [name] = value; }
+		// The state machine's behaviours (as the controller asset holds them); a changed integer
+		// parameter moves to another state and they hear OnStateEnter.
+		public readonly List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour> ();
+
+		public void SetInteger (string name, int value)
+		{
+			bool changed = GetInteger (name) != value;
+			_parameters [name] = value;
+			if (changed) foreach (StateMachineBehaviour b in behaviours.ToArray ()) b.OnStateEnter (this, new AnimatorStateInfo (), 0);
+		}
 
 		public int GetInteger (string name) { object v; return _parameters.TryGetValue (name, out v) && v is int i ? i : 0; }
 
@@ -59,5 +68,23 @@ namespace UnityEngine
 		public void SetTrigger (string name) { _parameters [name] = true; }
 
 		public void Play (string state) { _parameters ["state"] = state; }
+	}
+}
+
+namespace UnityEngine
+{
+	public class ScriptableObject : Object
+	{
+	}
+
+	public struct AnimatorStateInfo
+	{
+	}
+
+	public abstract class StateMachineBehaviour : ScriptableObject
+	{
+		public virtual void OnStateEnter (Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+		{
+		}
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: the frame loop and the scene that the host drives.
 // Awake runs when an object first becomes active, Start before its first Update, then Update,
-// Invoke, coroutines, LateUpdate and OnGUI each frame; Destroy and LoadLevel take effect at the
+// Invoke, coroutines, LateUpdate, OnWillRenderObject and OnGUI each frame; Destroy and LoadLevel take effect at the
 // end of the frame. The host registers the scenes and prefabs the engine would load from disk.
 using System;
 using System.Collections;
@@ -116,6 +116,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in _behaviours.ToArray ()) {
 				if (b._started && b._onEnabled && !b._destroyed) Message (b, "LateUpdate");
 			}
+			Render ();
 			GUI.BeginFrame ();
 			foreach (MonoBehaviour b in _behaviours.ToArray ()) {
 				if (b._onEnabled && !b._destroyed) Message (b, "OnGUI");
@@ -130,6 +131,20 @@ namespace UnityEngine
 				}
 			}
 			if (_pendingScene != null) LoadScene (_pendingScene);
+		}
+
+		// Nothing is drawn, and every renderer is in view: each behaviour beside an enabled renderer
+		// hears OnWillRenderObject from the main camera.
+		static void Render ()
+		{
+			Camera.current = Camera.main;
+			if (Camera.current == null) return;
+			foreach (MonoBehaviour b in _behaviours.ToArray ()) {
+				if (!b._onEnabled || b._destroyed) continue;
+				Renderer r = b.GetComponent<Renderer> ();
+				if (r != null && r.enabled) Message (b, "OnWillRenderObject");
+			}
+			Camera.current = null;
 		}
 
 		// What closing the app does: OnApplicationQuit, then PlayerPrefs are written.

@@ -27,7 +27,8 @@ namespace UnityEngine
 			}
 		}
 
-		public static Camera current { get { return main; } }
+		// The camera rendering now: the main camera while OnWillRenderObject runs.
+		public static Camera current { get; internal set; }
 
 		public Vector3 ScreenToWorldPoint (Vector3 position)
 		{
@@ -38,6 +39,10 @@ namespace UnityEngine
 		{
 			return position;
 		}
+	}
+
+	public class Collider : Behaviour
+	{
 	}
 
 	public class Collider2D : Behaviour
