@@ -109,7 +109,7 @@ namespace Host
 			Wire (Add<AdMoveManger> (Obj ("AdMoveManger", canvas)));
 			Add<AdfurikunMovieRewardUtility> (Obj ("AdfurikunMovieRewardUtility", canvas));
 			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score, "_cookMainManagerPre", Kitchen.CookMain (cook.gameObject, tab, score));
-			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score);
+			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score, "_mapMainManagerPre", Map.MapMain (map, tab));
 			Wire (catRoom, "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (credit);
 			Text cafeText = Text ("CafeText", score, "", -4f, 5f), moneyText = Text ("MoneyText", score, "", -8f, 5f);

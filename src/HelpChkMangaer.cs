@@ -125,7 +125,6 @@ public class HelpChkMangaer : MonoBehaviour {
 				if (DateManager.Kigu_Level [i] == -1) {
 					DateManager.Kigu_Level [i] = 0;
 					DateManager.New_Kigu [i] = 1;
-					DateManager.Kigu_Jyoutai [i] = 0;
 				}
 			}
 		} else if (DateManager.CafeLevel >= 22 && DateManager.MyHelp[16] == 0) {

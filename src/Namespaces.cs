@@ -4,3 +4,6 @@ namespace LansanorLibrary {
 
 namespace Language {
 }
+
+namespace TableView {
+}

@@ -23,6 +23,11 @@ namespace UnityEngine.UI
 	{
 		public Sprite sprite;
 		public float fillAmount = 1f;
+
+		// Sizes the image to its sprite; sprites here are blank and sizeless, so nothing changes.
+		public void SetNativeSize ()
+		{
+		}
 	}
 }
 
