@@ -111,7 +111,7 @@ namespace Host
 			Wire (cafeTime, "_fadeIN_Ending", EndingFade (canvas));
 			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score, "_cookMainManagerPre", Kitchen.CookMain (cook.gameObject, tab, score),
 				"_kaihatuMainManagerPre", Kaihatu.KaihatuMain (cook.gameObject));
-			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score);
+			Wire (mapMangaer, "_menuCanvas", tab, "_scoreCanvas", score, "_mapMainManagerPre", Map.MapMain (map, tab));
 			Wire (catRoom, "_menuCanvas", tab, "_scoreCanvas", score, "_catMainManagerPre", CatRoomTab.CatMain (catRoom.gameObject));
 			Text cafeText = Text ("CafeText", score, "", -4f, 5f), moneyText = Text ("MoneyText", score, "", -8f, 5f);
 			Add<ScoreGet> (score);

@@ -10,3 +10,6 @@ namespace API {
 
 namespace _I2Loc {
 }
+
+namespace TableView {
+}
