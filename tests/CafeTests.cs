@@ -5,7 +5,7 @@ using Xunit;
 public class CafeTests
 {
 	// A save past the tutorials: coffee, café latte and an egg dish on the counter, cat 4 seated.
-	public static void OpenCafe (int coffee = 6)
+	internal static void OpenCafe (int coffee = 6)
 	{
 		Play.Start ();
 		Play.Wait (1f);
