@@ -107,7 +107,8 @@ namespace Host
 				"_menu_On", Sprite ("menu_on"), "_menu_Off", Sprite ("menu_off"), "_cafeMenuImage", Image ("BtnMenuCafe", canvas, "menu_cafe_close", 8f, -7f), "_scoreCanvas", score,
 				"_yajiObj", Add<YuraYuraUpDown> (Image ("Yajirushi", canvas, "yajirushi", 8f, -5.5f).gameObject, "habaWidth", 0.3f, "_speedX", 0.5f).gameObject);
 			Wire (haikei, "target_start", Obj ("Start", menuAll), "target_out", Obj ("Out", menuAll, 0f, -10f));
-			Wire (cafeManager, "_cafeMainManagerPre", CafeMain (serect), "_menuCanvas", tab, "_scoreCanvas", score);
+			GameObject cafeMain = CafeMain (serect);
+			Wire (cafeManager, "_cafeMainManagerPre", cafeMain, "_menuCanvas", tab, "_scoreCanvas", score);
 			Wire (cafeTime, "_fadeIN_Ending", EndingFade (canvas));
 			Wire (cook, "_menuCanvas", tab, "_scoreCanvas", score, "_cookMainManagerPre", Kitchen.CookMain (cook.gameObject, tab, score),
 				"_kaihatuMainManagerPre", Kaihatu.KaihatuMain (cook.gameObject));
@@ -118,8 +119,11 @@ namespace Host
 			Add<CafePointMangaer> (cafeText.gameObject);
 			Wire (scoreManager, "_cafeText", cafeText, "_moneyText", moneyText, "_cafeLV", Text ("CafeLV", score, "", -1f, 5f),
 				"_cafePoyon", Add<iTweenPoyon> (cafeText.gameObject), "_moneyPoyon", Add<iTweenPoyon> (moneyText.gameObject));
-			Wire (helpMangaer, "_target", 30, "_toumeiMask", 30, "_yubi1", Finger (help, "Yubi1"), "_yubi2", Finger (help, "Yubi2"));
-			Wire (helpChk, "_helpObj", Child (helpMangaer, "helpManger"), "_toumei", Obj ("Toumei", help, 0f, 0f, false));
+			// The fingers are on the overlay that HelpMangaer shows and hides; Yubi2 stays where Start parks it and bobs there.
+			GameObject overlay = Obj ("helpManger", help);
+			Wire (helpMangaer, "_helpManger", overlay, "_target", HelpTargets (help, cafeMain, strip), "_toumeiMask", 30,
+				"_yubi1", Image ("Yubi1", overlay, "yubi").gameObject, "_yubi2", Finger (overlay, "Yubi2"));
+			Wire (helpChk, "_helpObj", overlay, "_toumei", Obj ("Toumei", help, 0f, 0f, false));
 			GameObject fadeOut = Image ("FadeOut", canvas).gameObject;
 			fadeOut.GetComponent<Image> ().color = Color.black;
 			Add<FadeOUT> (fadeOut, "_color", new [] { 0f, 0f, 0f });
@@ -130,6 +134,54 @@ namespace Host
 		{
 			return Add<iTweenUpDown> (Image (name, help, "yubi").gameObject, "haba_UpDown", 0.5f, "speed", 1f,
 				"iTween_Loop", iTweenBasic.loopType.loop, "iTween_Easetype", iTweenBasic.easetypeType.linear, "itween_move", true).gameObject;
+		}
+
+		// HelpMangaer points at _target [n] (Help_Start's steps): each target sits over the button its step asks for.
+		static GameObject[] HelpTargets (GameObject help, GameObject cafeMain, GameObject strip)
+		{
+			Transform c = help.transform.parent, kitchen = c.Find ("Cook/CookMainManager"), kaihatu = c.Find ("Cook/KaihatuMainManager"),
+				town = c.Find ("Map/MapMainManager/MapCanvas"), room = c.Find ("CatRoom/CatMainMangaer");
+			Transform[] over = {
+				c.Find ("BtnMenuCafe"),	// 0 open (or close) the menu
+				c.Find ("Menu_All/Icon2"),	// 1 the kitchen
+				c.Find ("Menu_All/Icon4"),	// 2 the cat room
+				c.Find ("Menu_All/Icon3"),	// 3 the map
+				null,
+				kitchen.Find ("CookCanvas/MainMenu/BtnCookStart"),	// 5 調理する
+				kitchen.Find ("CookCanvas/MainMenu/BtnKaihatuOpen"),	// 6 開発する
+				kitchen.Find ("TyouriCanvas/RyouriList/Content"),	// 7 the first dish of the list, coffee
+				kitchen.Find ("CookCamera/CookMangaer/RyouriXY0"),	// 8 the coffees to collect
+				cafeMain.transform.Find ("CafeUI/BtnClose"),	// 9 open the café
+				((GameObject)Engine.Assets ["Prefabs/RyouriAlert View"]).transform.Find ("Buttons/OK"),	// 10 cook it
+				strip.transform.Find ("Slots"),	// 11 the first dish on the counter (moved below)
+				null,
+				kaihatu.Find ("RecipeBookAll/Book0"),	// 13 the owner's recipe book
+				kaihatu.Find ("BtnZairyou"),	// 14 材料を選ぶ
+				kaihatu.Find ("BtnKaihatu"),	// 15 開発する
+				kaihatu.Find ("ZairyouSerect/ZairyouList/Content"),	// 16 coffee beans
+				kaihatu.Find ("ZairyouSerect/ZairyouList/Content"),	// 17 milk, one row lower (moved below)
+				kaihatu.Find ("ZairyouSerect/BtnZairyouExit"),	// 18 close the ingredients
+				kaihatu.Find ("RecipeBook/Recipe0/Memo"),	// 19 recipe No.2
+				town.Find ("BtnKigu"),	// 20 the appliance shop
+				town.Find ("BtnInterior"),	// 21 the interior shop
+				null,
+				town.Find ("CatMap/Cat"),	// 23 the cat on the map
+				room.Find ("Target/Target13"),	// 24 the new cat in its room spot
+				room.Find ("CatKakunin/BtnCafe"),	// 25 to the café
+				room.Find ("Target/Target8"),	// 26 the first cat in its room spot
+				room.Find ("CatKakunin/BtnGohan"),	// 27 food
+				room.Find ("CatGohan/Gohan0"),	// 28 the first food
+				((GameObject)Engine.Assets ["Prefabs/MasegeAlert View"]).transform.Find ("Buttons/OK")	// 29 buy it
+			};
+			GameObject[] targets = new GameObject[over.Length];
+			for (int i = 0; i < over.Length; i++) {
+				targets [i] = Obj ("target" + i, help);
+				if (over [i] != null) targets [i].transform.position = over [i].position;
+			}
+			// MenuRyouri puts its first slot at _PosX; the ingredient list's rows are 110 apart.
+			targets [11].transform.position += new Vector3 (-6f, 0f, 0f);
+			targets [17].transform.position += new Vector3 (0f, -110f, 0f);
+			return targets;
 		}
 
 		static GameObject Child (Component c, string name)

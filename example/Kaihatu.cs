@@ -55,6 +55,7 @@ namespace Host
 			ZairyouItemTableViewController controller = Add<ZairyouItemTableViewController> (list, "cellBase", cell);
 			ZairyouSerect serect = Add<ZairyouSerect> (panel, "_zairyou", zairyou, "_serecrtWaku", waku, "_btn_Kesu", kesu, "_zairyouItemTableViewController", controller);
 			Set (controller, "_zairyouSerect", serect);
+			Image ("BtnZairyouExit", panel, "btn_exit", 6f, 4f);
 
 			iTweenPoyonPoyon kaihatu = Poyon (Image ("BtnKaihatu", main, "btn_kaihatu", 0f, -4f).gameObject, false);
 			GameObject off = Image ("BtnKaihatuOff", main, "btn_kaihatu_off", 0f, -4f).gameObject;

@@ -60,6 +60,9 @@ namespace Host
 			GameObject[] walk = { Obj ("BtnCookOut", menu, 12f, -3f), Obj ("BtnCookSide", menu, 9f, -3f), Obj ("BtnCookIn", menu, 6f, -3f) };
 			BtnCook btnCook = Add<BtnCook> (Image ("BtnCook", menu, "btn_cook_koukoku", 12f, -3f).gameObject, "_target", walk);
 			Add<BtnSunadokei> (Image ("BtnSunadokei", menu, "sunadokei", -8f, 4f).gameObject);
+			// 調理する (CookMainManagaer.Btn_Cook_Start) and 開発する (CookManager.Btn_Kaihatu_Open).
+			Image ("BtnCookStart", menu, "btn_cook_start", -3f, -4f);
+			Image ("BtnKaihatuOpen", menu, "btn_kaihatu_open", 1f, -4f);
 
 			Wire (cooking, "ryoXY", ryoXY);
 			Wire (kiguManager, "_tyouriCanvasObj", tyouri, "_starAll", stars, "btn_kigu_on", Sprite ("btn_kigu_on"), "btn_kigu_off", Sprite ("btn_kigu_off"), "btn_kigu_aka", Sprite ("btn_kigu_aka"));

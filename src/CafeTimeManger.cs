@@ -35,7 +35,7 @@ public class CafeTimeManger : MonoBehaviour {
 	public static int[] N_Target = { 0, 1, 2, 3 };
 	// 猫の場所の _target の番号。客が遊ぶ場所はこの6つ前
 	public static int[] Cat_ikisaki = { 13, 14, 15, 16, 17, 18 };
-	// 猫の状態 10はいない
+	// 猫の状態 0お店に出る（空席も0で待つ） 10帰った
 	public static int[] N_Ugoki = { 10, 10, 10, 10 };
 	public static bool[] Cat_muki = new bool[4];
 	// 猫と遊んでいる客の席
@@ -86,7 +86,7 @@ public class CafeTimeManger : MonoBehaviour {
 				K_Ugoki [i] = 15;
 				_kyaku_Neko [i] = -1;
 				N_Target [i] = i;
-				N_Ugoki [i] = DateManager.N_Seki [i] >= 0 ? 2 : 10;
+				N_Ugoki [i] = DateManager.N_Seki [i] >= 0 ? 2 : 0;
 				Cat_Kyaku [i] = -1;
 			}
 			break;
@@ -113,7 +113,8 @@ public class CafeTimeManger : MonoBehaviour {
 		if (Get_Move_Chk) {
 			return;
 		}
-		float dt = Time.deltaTime * DateManager.My_timeScale;
+		// Time.deltaTime はデバッグの速さ（Time.timeScale）で進む
+		float dt = Time.deltaTime;
 		for (int i = 0; i < K_Seki_Cnt; i++) {
 			_kyaku_Time [i] += dt;
 			kyaku_susumu (i, dt);
@@ -482,9 +483,9 @@ public class CafeTimeManger : MonoBehaviour {
 	// 猫
 	// -------------------------------- 
 	private void neko_susumu (int i, float dt) {
-		// 休憩部屋に戻された猫
+		// 休憩部屋に戻された猫。空席は、誰が座らせた猫でもお店に出る 0 で待つ
 		if (DateManager.N_Seki [i] < 0) {
-			N_Ugoki [i] = 10;
+			N_Ugoki [i] = 0;
 			return;
 		}
 		_neko_Time [i] += dt;

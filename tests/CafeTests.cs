@@ -91,6 +91,21 @@ public class CafeTests
 	}
 
 	[Fact]
+	public void AtDebugSpeedTheCafeClockRunsThatManyTimesRealTimeAndSeatedCatsStay ()
+	{
+		OpenCafe ();
+		DebugManager debug = Play.Find<DebugManager> ();
+		debug.Btn_Debug ();
+		debug.screen4BtnCat ();
+		debug.Btn_Saisei_2 ();
+		int keika = DateManager.KeikaTime;
+		Play.Wait (4f);
+		Assert.InRange (DateManager.KeikaTime - keika, 7, 9);
+		Assert.Equal (new [] { 4, 1, 2, 3 }, DateManager.N_Seki);
+		Assert.Equal (2, CafeTimeManger.N_Ugoki [1]);
+	}
+
+	[Fact]
 	public void ReachingTheGoalLevelPlaysTheEndingAndAsksForAReviewAfterIt ()
 	{
 		OpenCafe ();
