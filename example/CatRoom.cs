@@ -32,7 +32,7 @@ namespace Host
 			}
 			GameObject level = Obj ("CatLevelMangaer", main);
 			level.tag = "CatLevelMangaer_catRoom";
-			Wire (Add<CatLevelMangaer> (level), "_catLevelCanvas", GameScene.CatLevelCanvas (level), "_hai_cnt", cats.Length);
+			Wire (Add<CatLevelMangaer> (level), "_catLevelCanvas", GameScene.CatLevelCanvas (level, 999f), "_hai_cnt", cats.Length);
 
 			// The card: the enlarged cat, name, personality, level and stamina bars, the feeding
 			// countdown, the feed and café buttons (Btn_Gohan, Btn_Cafe_InOut) and the close button (Btn_Exit).
@@ -58,19 +58,13 @@ namespace Host
 			Wire (catMain, "_target", target, "_catPre", cats, "_cat_GohanObj", list, "_cat_KakuninObj", card, "_canvasUI", ui, "_gohanImage", bowls);
 			Wire (kakunin, "_target", Obj ("CatTarget", card, -5f, 1f), "_catPre", cats, "_name", Text ("Name", card, "", 2f, 3f),
 				"_setumei", Text ("Setumei", card, "", 2f, 2f), "_gohanTime", Text ("GohanTime", card, "", 2f, -2.5f),
-				"_bar_Tai", Bar ("Bar_Tai", card, "gauge_tai", -1f), "_bar_Level", Bar ("Bar_Level", card, "gauge_level", 0f),
+				"_bar_Tai", GameScene.GaugeBar ("Bar_Tai", card, "gauge_tai", 2f, -1f), "_bar_Level", GameScene.GaugeBar ("Bar_Level", card, "gauge_level", 2f, 0f),
 				"_lv_text", Text ("Lv", card, "", -1f, 0f), "_btn_OnOff", new [] { Sprite ("btn_on"), Sprite ("btn_off") },
 				"_btn_gohan", btnGohan, "_btn_cafe", btnCafe, "_gohan_text", Text ("Text", btnGohan.gameObject), "_cafe_text", Text ("Text", btnCafe.gameObject),
 				"_cat_gohanObj", list, "_cat_gohan", gohan, "_canvasUI", ui);
-			Wire (gohan, "_text2", Text ("Text2", list, Language1.Gengo (74), 0f, -4f).gameObject, "_catGohan", foods, "_name", names,
+			Wire (gohan, "_text2", Add<Word1> (Text ("Word_74", list, "", 0f, -4f).gameObject).gameObject, "_catGohan", foods, "_name", names,
 				"_nedan", prices, "_setumei", notes, "_donoko", Text ("Donoko", list, "", 0f, 4f), "_catImage", Image ("CatImage", list, null, -6f, 4f));
 			return main;
-		}
-
-		static BarMove Bar (string name, GameObject parent, string gauge, float y)
-		{
-			GameObject bar = Obj (name, parent, 2f, y);
-			return Wire (Add<BarMove> (bar), "_gauge", Image ("Gauge", bar, gauge));
 		}
 	}
 }

@@ -124,9 +124,7 @@ namespace Host
 			Wire (helpMangaer, "_helpManger", overlay, "_target", HelpTargets (help, cafeMain, strip), "_toumeiMask", 30,
 				"_yubi1", Image ("Yubi1", overlay, "yubi").gameObject, "_yubi2", Finger (overlay, "Yubi2"));
 			Wire (helpChk, "_helpObj", overlay, "_toumei", Obj ("Toumei", help, 0f, 0f, false));
-			GameObject fadeOut = Image ("FadeOut", canvas).gameObject;
-			fadeOut.GetComponent<Image> ().color = Color.black;
-			Add<FadeOUT> (fadeOut, "_color", new [] { 0f, 0f, 0f });
+			Scenes.FadeOut (canvas);
 		}
 
 		// The tutorial's pointing finger bobs up and down.
@@ -189,12 +187,13 @@ namespace Host
 			return c.transform.Find (name).gameObject;
 		}
 
-		// The ending fade (_nam 2): hidden until the café reaches its goal level.
+		// The ending fade (_nam 2): hidden, with its loading text, until the café reaches its goal level.
 		static FadeIN EndingFade (GameObject canvas)
 		{
-			Image image = Image ("EndingFade", canvas, null, 0f, 0f, false);
-			image.color = new Color (0f, 0f, 0f, 0f);
-			return Add<FadeIN> (image.gameObject, "_nam", 2, "_load", Text ("Loading", image.gameObject, "読み込み中…").gameObject, "_color", new [] { 0f, 0f, 0f });
+			FadeIN fade = Scenes.Fade ("EndingFade", canvas, 2, null);
+			Set (fade, "_load", Text ("Loading", fade.gameObject, "読み込み中…").gameObject);
+			fade.gameObject.SetActive (false);
+			return fade;
 		}
 
 		// A counter slot (MenuRyouri._prefab): the dish, its count, and the cooking hourglass.
@@ -277,7 +276,7 @@ namespace Host
 			// The bars over a tapped cat (tag "CatLevelMangaer"), Suzune, the open/close sign.
 			GameObject level = Obj ("CatLevelMangaer", main);
 			level.tag = "CatLevelMangaer";
-			Wire (Add<CatLevelMangaer> (level), "_catLevelCanvas", CatLevelCanvas (level), "_hai_cnt", 4);
+			Wire (Add<CatLevelMangaer> (level), "_catLevelCanvas", CatLevelCanvas (level, 3f), "_hai_cnt", 4);
 			GameObject suzune = Obj ("Suzune", main, 0f, 3f);
 			Add<SpriteRenderer> (suzune).sprite = Sprite ("suzune");
 			GameObject[] spots = new GameObject[6];
@@ -313,14 +312,20 @@ namespace Host
 			return bubble;
 		}
 
-		// The stamina and level bars shown over a tapped cat.
-		internal static GameObject CatLevelCanvas (GameObject parent)
+		// The stamina and level bars over a tapped cat, shown for visibleMax seconds (999: always).
+		internal static GameObject CatLevelCanvas (GameObject parent, float visibleMax)
 		{
 			GameObject canvas = Obj ("CatLevelCanvas", parent, 0f, 0f, false);
-			BarMove tai = Wire (Add<BarMove> (Obj ("Bar_Tai", canvas, 0f, 1.2f)), "_gauge", Image ("Gauge", canvas, "gauge_tai"));
-			BarMove lv = Wire (Add<BarMove> (Obj ("Bar_Level", canvas, 0f, 1.5f)), "_gauge", Image ("Gauge", canvas, "gauge_level"));
-			Add<CatLevelCanvas> (canvas, "_bar_Tai", tai, "_bar_Level", lv, "_lv_text", Text ("Lv", canvas), "_visible_Max", 3f, "plusY", 1.5f);
+			Add<CatLevelCanvas> (canvas, "_bar_Tai", GaugeBar ("Bar_Tai", canvas, "gauge_tai", 0f, 1.2f), "_bar_Level", GaugeBar ("Bar_Level", canvas, "gauge_level", 0f, 1.5f),
+				"_lv_text", Text ("Lv", canvas), "_visible_Max", visibleMax, "plusY", 1.5f);
 			return canvas;
+		}
+
+		// A bar (BarMove) with its gauge.
+		internal static BarMove GaugeBar (string name, GameObject parent, string gauge, float x, float y)
+		{
+			GameObject bar = Obj (name, parent, x, y);
+			return Wire (Add<BarMove> (bar), "_gauge", Image ("Gauge", bar, gauge));
 		}
 
 		// A customer: the sprite, the reactions, and the coins it drops (by the DateManager.Kingaku tiers).

@@ -48,8 +48,7 @@ namespace Host
 
 			// The ingredient list, in its own panel.
 			GameObject panel = Obj ("ZairyouSerect", main);
-			GameObject list = Obj ("ZairyouList", panel);
-			Add<ScrollRect> (list).content = Obj ("Content", list).transform as RectTransform;
+			GameObject list = List ("ZairyouList", panel);
 			GameObject cell = Obj ("ZairyouCell", list);
 			Wire (Add<ZairyouItemTableViewCell> (cell));
 			ZairyouItemTableViewController controller = Add<ZairyouItemTableViewController> (list, "cellBase", cell);

@@ -50,8 +50,7 @@ namespace Host
 				for (int s = 1; s <= 5; s++) Image ("S" + s, stars [i], "star_on");
 			}
 			BtnKiguManager kiguManager = Add<BtnKiguManager> (buttons);
-			GameObject list = Obj ("RyouriList", tyouri);
-			Add<ScrollRect> (list).content = Obj ("Content", list).transform as RectTransform;
+			GameObject list = List ("RyouriList", tyouri);
 			RyouriItemTableViewController controller = Add<RyouriItemTableViewController> (list, "cellBase", RyouriCell (list));
 			CookMainManagaer cookMain = Add<CookMainManagaer> (main);
 			Conpleet conpleet = Wire (Add<Conpleet> (Obj ("Conpleet", menu)), "star_On", Sprite ("star_on"), "star_Harf", Sprite ("star_harf"), "star_Off", Sprite ("star_off"));
@@ -59,7 +58,7 @@ namespace Host
 			// After café level 6 the ad button walks on between three points.
 			GameObject[] walk = { Obj ("BtnCookOut", menu, 12f, -3f), Obj ("BtnCookSide", menu, 9f, -3f), Obj ("BtnCookIn", menu, 6f, -3f) };
 			BtnCook btnCook = Add<BtnCook> (Image ("BtnCook", menu, "btn_cook_koukoku", 12f, -3f).gameObject, "_target", walk);
-			Add<BtnSunadokei> (Image ("BtnSunadokei", menu, "sunadokei", -8f, 4f).gameObject);
+			BtnSunadokei sunadokei = Add<BtnSunadokei> (Image ("BtnSunadokei", menu, "sunadokei", -8f, 4f).gameObject);
 			// 調理する (CookMainManagaer.Btn_Cook_Start) and 開発する (CookManager.Btn_Kaihatu_Open).
 			Image ("BtnCookStart", menu, "btn_cook_start", -3f, -4f);
 			Image ("BtnKaihatuOpen", menu, "btn_kaihatu_open", 1f, -4f);
@@ -69,7 +68,7 @@ namespace Host
 			Wire (controller);
 			Wire (cookMain, "_menuCanvas", tab, "_scoreCanvas", score, "tyouriCanvasObj", tyouri);
 			Wire (Add<BtnCookKoukoku> (Obj ("BtnCookKoukoku", menu)), "_btnCook", btnCook);
-			Wire (menu.transform.Find ("BtnSunadokei").GetComponent<BtnSunadokei> ());
+			Wire (sunadokei);
 			return main;
 		}
 

@@ -22,7 +22,7 @@ namespace Host
 			GameObject[] news = new GameObject[3];
 			for (int i = 0; i < 3; i++) {
 				GameObject btn = Image (shops [i], canvas, "map_shop" + (i + 1), -6f + 6f * i, 2f).gameObject;
-				Text ("Name", btn, Language1.Gengo (names [i]));
+				Add<Word1> (Text ("Word_" + names [i], btn).gameObject);
 				news [i] = Image ("New", btn, "new", 1f, 1f).gameObject;
 			}
 			GameObject catMap = Obj ("CatMap", canvas, 0f, -3f);
@@ -53,12 +53,11 @@ namespace Host
 			GameObject shop = Obj (name, main);
 			GameObject room = Image ("Shop", shop, name.ToLower () + "_bg").gameObject;
 			GameObject menu = Obj ("ShopMenu", shop);
-			GameObject list = Obj ("List", menu);
-			Add<ScrollRect> (list).content = Obj ("Content", list).transform as RectTransform;
+			GameObject list = List ("List", menu);
 			GameObject cell = Obj ("Cell", list);
 			Wire (Add<V> (cell), "new_obj", Image ("New", cell, "new", 1f, 0.5f).gameObject);
-			Wire (Add<C> (list, "cellBase", cell), "_SoldOut", Text ("SoldOut", menu, Language1.Gengo (47)).gameObject);
-			Text ("Text", Image ("BtnOut", menu, "btn_shop_out", 0f, -4f).gameObject, Language1.Gengo (43));
+			Wire (Add<C> (list, "cellBase", cell), "_SoldOut", Add<Word1> (Text ("Word_47", menu).gameObject).gameObject);
+			Add<Word1> (Text ("Word_43", Image ("BtnOut", menu, "btn_shop_out", 0f, -4f).gameObject).gameObject);
 			return Wire (Add<M> (shop), "_shop", room, "_shop_Menu", menu, "_menuCanvas", tab);
 		}
 	}

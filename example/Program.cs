@@ -187,6 +187,8 @@ namespace Host
 				}
 				InputField input = go.GetComponent<InputField> ();
 				if (input != null) Console.WriteLine ("  " + go.transform.Path () + " [text field] " + input.text);
+				foreach (AudioSource a in go.GetComponents<AudioSource> ())
+					if (a.isPlaying) Console.WriteLine ("  " + go.transform.Path () + " [music " + a.clip.name + "]");
 				SpriteRenderer r = go.GetComponent<SpriteRenderer> ();
 				if (r != null && r.enabled && r.sprite != null) Console.WriteLine ("  " + go.transform.Path () + " [" + r.sprite.name + "]");
 			}

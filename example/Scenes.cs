@@ -91,7 +91,7 @@ namespace Host
 		}
 
 		// A black overlay that fades in over the screen; _nam picks where it goes next.
-		static FadeIN Fade (string name, GameObject parent, int nam, GameObject loading)
+		internal static FadeIN Fade (string name, GameObject parent, int nam, GameObject loading)
 		{
 			Image image = Image (name, parent);
 			image.color = new Color (0f, 0f, 0f, 0f);
@@ -99,7 +99,7 @@ namespace Host
 		}
 
 		// The black overlay that fades out as a scene opens.
-		static void FadeOut (GameObject parent)
+		internal static void FadeOut (GameObject parent)
 		{
 			Image image = Image ("FadeOut", parent);
 			image.color = Color.black;

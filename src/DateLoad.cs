@@ -581,8 +581,7 @@ public class DateLoad : MonoBehaviour {
 		new List<int> { 2, 1, 42 },		// 19
 		//はじめてのお客様
 		new List<int> { 2, 1, 43, 44 },		// 20
-		new List<int> { 2, 1, 45 },		// 21 呼び出し元なし（お金とCafeP）
-		new List<int> { 2, 1, 46 },		// 22 呼び出し元なし
+		null, null,		// 21-22
 		//カフェレベル2 料理の開発
 		new List<int> { 2, 1, 47, 48 },		// 23
 		new List<int> { 2, 1, 49, 50, 51 },		// 24
@@ -618,7 +617,7 @@ public class DateLoad : MonoBehaviour {
 		null, null,		// 59-60
 		//マップの猫
 		new List<int> { 2, 1, 99 },		// 61
-		new List<int> { 2, 1, 100, 101 },		// 62 呼び出し元なし（猫と会う画面）
+		new List<int> { 2, 1, 100, 101 },		// 62 猫と会う画面
 		null, null,		// 63-64
 		new List<int> { 2, 1, 106 },		// 65
 		new List<int> { 2, 1, 107 },		// 66
@@ -632,8 +631,7 @@ public class DateLoad : MonoBehaviour {
 		new List<int> { 2, 1, 119 },		// 73
 		new List<int> { 2, 1, 120, 121 },		// 74
 		new List<int> { 2, 1, 122, 123 },		// 75
-		new List<int> { 2, 1, 124, 125, 126, 127, 128 },		// 76 呼び出し元なし（猫のレベルアップ）
-		null,		// 77
+		null, null,		// 76-77
 		//ヘルプ
 		new List<int> { 2, 1, 145 },		// 78 ドリンクの配膳台が最大
 		new List<int> { 2, 1, 129, 130, 131 },		// 79
@@ -670,15 +668,15 @@ public class DateLoad : MonoBehaviour {
 		//お店
 		new List<int> { 3, 0, 187 },		// 116 本屋 いらっしゃい
 		new List<int> { 3, 0, 188 },		// 117 本屋 ありがとう
-		new List<int> { 3, 0, 189 },		// 118 本屋 売り切れ（呼び出し元なし）
+		null,		// 118
 		new List<int> { 4, 0, 190 },		// 119 インテリア いらっしゃい
 		new List<int> { 4, 0, 191 },		// 120 インテリア ありがとう
-		new List<int> { 4, 0, 192 },		// 121 インテリア 売り切れ（呼び出し元なし）
+		null,		// 121
 		new List<int> { 5, 0, 193 },		// 122 器具屋 いらっしゃい
 		new List<int> { 5, 0, 194 },		// 123 器具屋 ありがとう
-		new List<int> { 5, 0, 195 },		// 124 器具屋 売り切れ（呼び出し元なし）
-		//猫と会う（呼び出し元なし）
-		new List<int> { 2, 1, 196 },		// 125
+		null,		// 124
+		//猫と会う
+		null,		// 125
 		new List<int> { 2, 1, 197 },		// 126
 		//アルバイト
 		new List<int> { 2, 1, 151, 152, 153, 154, 136 },		// 127

@@ -1,4 +1,4 @@
-// 外部ライブラリの名前空間（中身は使っていない）
+// スクリプトが using する名前空間（中身は使っていない）
 namespace LansanorLibrary {
 }
 
@@ -9,7 +9,4 @@ namespace API {
 }
 
 namespace _I2Loc {
-}
-
-namespace TableView {
 }

@@ -34,16 +34,20 @@ namespace GoogleMobileAds.Api
 	public class BannerView
 	{
 		readonly string _adUnitId;
+		readonly AdPosition _position;
 		bool _loaded;
 
 		public BannerView (string adUnitId, AdSize adSize, AdPosition position)
 		{
 			_adUnitId = adUnitId;
+			_position = position;
 		}
 
+		// The plug-in shows a banner once it is loaded.
 		public void LoadAd (AdRequest request)
 		{
 			_loaded = true;
+			Debug.Log ("[ad] banner " + _adUnitId + " shown at the " + _position.ToString ().ToLower ());
 		}
 
 		public void Show ()
@@ -72,11 +76,6 @@ namespace GoogleMobileAds.Api
 		public void LoadAd (AdRequest request)
 		{
 			_loaded = true;
-		}
-
-		public bool IsLoaded ()
-		{
-			return _loaded;
 		}
 
 		public void Show ()

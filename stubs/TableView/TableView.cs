@@ -56,3 +56,8 @@ public class TableViewController<T> : ViewController
 		}
 	}
 }
+
+// The library's namespace, which some scripts name; its types above are global, as the others use them.
+namespace TableView
+{
+}

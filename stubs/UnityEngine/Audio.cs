@@ -13,7 +13,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool loop;
 		public float volume = 1f;
-		public bool mute;
 		[EngineState] bool _playing;
 
 		public bool isPlaying { get { return _playing && clip != null; } }
@@ -57,15 +56,9 @@ namespace UnityEngine
 
 		public int GetInteger (string name) { object v; return _parameters.TryGetValue (name, out v) && v is int i ? i : 0; }
 
-		public void SetBool (string name, bool value) { _parameters [name] = value; }
-
-		public bool GetBool (string name) { object v; return _parameters.TryGetValue (name, out v) && v is bool b && b; }
-
 		public void SetFloat (string name, float value) { _parameters [name] = value; }
 
 		public float GetFloat (string name) { object v; return _parameters.TryGetValue (name, out v) && v is float f ? f : 0f; }
-
-		public void SetTrigger (string name) { _parameters [name] = true; }
 
 		public void Play (string state) { _parameters ["state"] = state; }
 	}

@@ -83,8 +83,6 @@ namespace UnityEngine
 				if (this is MonoBehaviour b) Engine.EnabledChanged (b);
 			}
 		}
-
-		public bool isActiveAndEnabled { get { return _enabled && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -93,12 +91,7 @@ namespace UnityEngine
 
 		public void Invoke (string methodName, float time)
 		{
-			Engine.AddInvoke (this, methodName, time, -1f);
-		}
-
-		public void InvokeRepeating (string methodName, float time, float repeatRate)
-		{
-			Engine.AddInvoke (this, methodName, time, repeatRate);
+			Engine.AddInvoke (this, methodName, time);
 		}
 
 		public void CancelInvoke ()
@@ -124,27 +117,7 @@ namespace UnityEngine
 		public Coroutine StartCoroutine (string methodName, object value = null)
 		{
 			object result = Engine.CallReturn (this, methodName, value);
-			return result is IEnumerator routine ? Engine.StartCoroutine (this, routine, methodName) : null;
-		}
-
-		public void StopCoroutine (Coroutine routine)
-		{
-			if (routine != null) routine.Stopped = true;
-		}
-
-		public void StopCoroutine (string methodName)
-		{
-			Engine.StopCoroutines (this, methodName);
-		}
-
-		public void StopAllCoroutines ()
-		{
-			Engine.StopCoroutines (this, null);
-		}
-
-		public static void print (object message)
-		{
-			Debug.Log (message);
+			return result is IEnumerator routine ? Engine.StartCoroutine (this, routine) : null;
 		}
 	}
 
@@ -156,7 +129,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour Owner;
 		internal IEnumerator Routine;
-		internal string MethodName;
 		internal bool Stopped, Done;
 		internal float ResumeAt;
 		internal int ResumeFrame;

@@ -32,7 +32,7 @@ namespace UnityEngine
 		{
 			public MonoBehaviour Target;
 			public string Method;
-			public float Time, Repeat;
+			public float Time;
 		}
 
 		// Clears the whole engine state: a fresh start of the program.
@@ -58,12 +58,12 @@ namespace UnityEngine
 
 		// Objects made between BeginBuild and EndBuild wake together at EndBuild, after the host has
 		// set their fields, as a loaded scene does.
-		public static void BeginBuild ()
+		static void BeginBuild ()
 		{
 			_building++;
 		}
 
-		public static void EndBuild ()
+		static void EndBuild ()
 		{
 			if (--_building > 0) return;
 			foreach (GameObject root in _roots.ToArray ()) Activated (root);
@@ -230,7 +230,7 @@ namespace UnityEngine
 			foreach (Component c in go.Components.ToArray ()) {
 				MonoBehaviour b = c as MonoBehaviour;
 				if (b == null) continue;
-				StopCoroutines (b, null);
+				StopCoroutines (b);
 				if (b._onEnabled) {
 					b._onEnabled = false;
 					Message (b, "OnDisable");
@@ -281,7 +281,7 @@ namespace UnityEngine
 					Message (b, "OnDisable");
 				}
 				if (b._awoken) Message (b, "OnDestroy");
-				StopCoroutines (b, null);
+				StopCoroutines (b);
 				_invokes.RemoveAll (e => e.Target == b);
 				_behaviours.Remove (b);
 			}
@@ -369,9 +369,9 @@ namespace UnityEngine
 
 		// ---- Invoke ----
 
-		internal static void AddInvoke (MonoBehaviour b, string name, float time, float repeat)
+		internal static void AddInvoke (MonoBehaviour b, string name, float time)
 		{
-			_invokes.Add (new InvokeEntry { Target = b, Method = name, Time = Time.time + time, Repeat = repeat });
+			_invokes.Add (new InvokeEntry { Target = b, Method = name, Time = Time.time + time });
 		}
 
 		internal static void CancelInvoke (MonoBehaviour b, string name)
@@ -389,8 +389,7 @@ namespace UnityEngine
 		{
 			foreach (InvokeEntry e in _invokes.ToArray ()) {
 				if (e.Time > Time.time || !_invokes.Contains (e)) continue;
-				if (e.Repeat > 0f) e.Time += e.Repeat;
-				else _invokes.Remove (e);
+				_invokes.Remove (e);
 				if (!e.Target._destroyed && !Call (e.Target, e.Method, null)) {
 					Debug.LogError ("Trying to Invoke method: " + e.Target.GetType ().Name + "." + e.Method + " couldn't be called.");
 				}
@@ -399,9 +398,9 @@ namespace UnityEngine
 
 		// ---- coroutines ----
 
-		internal static Coroutine StartCoroutine (MonoBehaviour b, IEnumerator routine, string name = null)
+		internal static Coroutine StartCoroutine (MonoBehaviour b, IEnumerator routine)
 		{
-			Coroutine co = new Coroutine { Owner = b, Routine = routine, MethodName = name };
+			Coroutine co = new Coroutine { Owner = b, Routine = routine };
 			if (!b.gameObject.activeInHierarchy) {
 				Debug.LogError ("Coroutine couldn't be started because the game object '" + b.name + "' is inactive!");
 				co.Done = true;
@@ -412,10 +411,10 @@ namespace UnityEngine
 			return co;
 		}
 
-		internal static void StopCoroutines (MonoBehaviour b, string name)
+		static void StopCoroutines (MonoBehaviour b)
 		{
 			foreach (Coroutine co in _coroutines) {
-				if (co.Owner == b && (name == null || co.MethodName == name)) co.Stopped = true;
+				if (co.Owner == b) co.Stopped = true;
 			}
 		}
 

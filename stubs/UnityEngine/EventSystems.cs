@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's event system (UnityEngine.EventSystems): pointer events sent to
 // the object the host points at, in the engine's order (enter, down, begin drag, drag, drop, end
-// drag, up, click).
+// drag, up).
 namespace UnityEngine.EventSystems
 {
 	public class PointerEventData
@@ -15,7 +15,6 @@ namespace UnityEngine.EventSystems
 	public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter (PointerEventData eventData); }
 	public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown (PointerEventData eventData); }
 	public interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp (PointerEventData eventData); }
-	public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick (PointerEventData eventData); }
 	public interface IBeginDragHandler : IEventSystemHandler { void OnBeginDrag (PointerEventData eventData); }
 	public interface IDragHandler : IEventSystemHandler { void OnDrag (PointerEventData eventData); }
 	public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag (PointerEventData eventData); }
@@ -51,7 +50,6 @@ namespace UnityEngine.EventSystems
 			foreach (IPointerEnterHandler h in Handlers<IPointerEnterHandler> (go)) h.OnPointerEnter (data);
 			foreach (IPointerDownHandler h in Handlers<IPointerDownHandler> (go)) h.OnPointerDown (data);
 			foreach (IPointerUpHandler h in Handlers<IPointerUpHandler> (go)) h.OnPointerUp (data);
-			foreach (IPointerClickHandler h in Handlers<IPointerClickHandler> (go)) h.OnPointerClick (data);
 		}
 
 		// A drag from one object, dropped on another.

@@ -44,8 +44,6 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return this; } }
 
-		public bool activeSelf { get { return _activeSelf; } }
-
 		public bool activeInHierarchy {
 			get {
 				if (_asset || _destroyed || !_activeSelf) return false;
@@ -218,15 +216,6 @@ namespace UnityEngine
 		public static GameObject FindGameObjectWithTag (string tag)
 		{
 			return FindWithTag (tag);
-		}
-
-		public static GameObject[] FindGameObjectsWithTag (string tag)
-		{
-			List<GameObject> found = new List<GameObject> ();
-			foreach (GameObject go in Engine.ActiveObjects ()) {
-				if (go.tag == tag) found.Add (go);
-			}
-			return found.ToArray ();
 		}
 	}
 }

@@ -25,20 +25,11 @@ namespace UnityEngine
 
 		public static Vector3 up { get { return new Vector3 (0f, 1f, 0f); } }
 
-		public static Vector3 down { get { return new Vector3 (0f, -1f, 0f); } }
-
 		public static Vector3 left { get { return new Vector3 (-1f, 0f, 0f); } }
 
 		public static Vector3 right { get { return new Vector3 (1f, 0f, 0f); } }
 
 		public float magnitude { get { return Mathf.Sqrt (x * x + y * y + z * z); } }
-
-		public Vector3 normalized {
-			get {
-				float m = magnitude;
-				return m > 1e-5f ? this / m : zero;
-			}
-		}
 
 		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
 
@@ -154,12 +145,6 @@ namespace UnityEngine
 
 		public static Color black { get { return new Color (0f, 0f, 0f, 1f); } }
 
-		public static Color clear { get { return new Color (0f, 0f, 0f, 0f); } }
-
-		public static Color red { get { return new Color (1f, 0f, 0f, 1f); } }
-
-		public static Color gray { get { return new Color (0.5f, 0.5f, 0.5f, 1f); } }
-
 		public override string ToString () { return string.Format ("RGBA({0:0.00}, {1:0.00}, {2:0.00}, {3:0.00})", r, g, b, a); }
 	}
 
@@ -179,8 +164,6 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public const float PI = (float)Math.PI;
-		public const float Deg2Rad = PI / 180f;
-		public const float Rad2Deg = 180f / PI;
 
 		public static float Clamp01 (float v) { return v < 0f ? 0f : v > 1f ? 1f : v; }
 
@@ -193,10 +176,6 @@ namespace UnityEngine
 		public static float Abs (float v) { return Math.Abs (v); }
 
 		public static int Abs (int v) { return Math.Abs (v); }
-
-		public static float Min (float a, float b) { return a < b ? a : b; }
-
-		public static int Min (int a, int b) { return a < b ? a : b; }
 
 		public static float Max (float a, float b) { return a > b ? a : b; }
 
@@ -214,21 +193,9 @@ namespace UnityEngine
 
 		public static int FloorToInt (float f) { return (int)Math.Floor (f); }
 
-		public static int CeilToInt (float f) { return (int)Math.Ceiling (f); }
-
-		public static int RoundToInt (float f) { return (int)Math.Round (f, MidpointRounding.ToEven); }
-
 		public static float MoveTowards (float current, float target, float maxDelta)
 		{
 			return Abs (target - current) <= maxDelta ? target : current + Math.Sign (target - current) * maxDelta;
-		}
-
-		public static float Repeat (float t, float length) { return Clamp (t - Floor (t / length) * length, 0f, length); }
-
-		public static float PingPong (float t, float length)
-		{
-			t = Repeat (t, length * 2f);
-			return length - Abs (t - length);
 		}
 	}
 

@@ -209,11 +209,6 @@ namespace UnityEngine
 	}
 
 	[AttributeUsage (AttributeTargets.Field)]
-	public class HideInInspector : Attribute
-	{
-	}
-
-	[AttributeUsage (AttributeTargets.Field)]
 	public class RangeAttribute : Attribute
 	{
 		public RangeAttribute (float min, float max)

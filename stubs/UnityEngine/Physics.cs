@@ -6,20 +6,16 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public int sortingOrder;
-		public string sortingLayerName = "Default";
 	}
 
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
 		public Color color = Color.white;
-		public bool flipX;
 	}
 
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 5f;
-
 		public static Camera main {
 			get {
 				GameObject go = GameObject.FindWithTag ("MainCamera");
@@ -64,17 +60,6 @@ namespace UnityEngine
 			Vector3 scale = transform.lossyScale;
 			Vector3 centre = transform.position + Vector3.Scale (scale, offset);
 			return Mathf.Abs (point.x - centre.x) <= Mathf.Abs (size.x * scale.x) / 2f && Mathf.Abs (point.y - centre.y) <= Mathf.Abs (size.y * scale.y) / 2f;
-		}
-	}
-
-	public class CircleCollider2D : Collider2D
-	{
-		public float radius = 0.5f;
-
-		internal override bool Contains (Vector2 point)
-		{
-			Vector3 centre = transform.position + Vector3.Scale (transform.lossyScale, offset);
-			return Vector2.Distance (point, centre) <= radius * Mathf.Abs (transform.lossyScale.x);
 		}
 	}
 

@@ -13,23 +13,19 @@ namespace UnityEngine
 	{
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledDeltaTime { get; private set; }
-		public static float realtimeSinceStartup { get; private set; }
 		public static int frameCount { get; private set; }
 		public static float timeScale = 1f;
 
 		internal static void Advance (float dt)
 		{
-			unscaledDeltaTime = dt;
 			deltaTime = dt * timeScale;
 			time += deltaTime;
-			realtimeSinceStartup += dt;
 			frameCount++;
 		}
 
 		internal static void Reset ()
 		{
-			time = deltaTime = unscaledDeltaTime = realtimeSinceStartup = 0f;
+			time = deltaTime = 0f;
 			frameCount = 0;
 			timeScale = 1f;
 		}
@@ -94,11 +90,6 @@ namespace UnityEngine
 		public static void Log (object message)
 		{
 			Console.WriteLine (message);
-		}
-
-		public static void LogWarning (object message)
-		{
-			Console.WriteLine ("[warning] " + message);
 		}
 
 		public static void LogError (object message)
@@ -217,16 +208,6 @@ namespace UnityEngine
 			Values [key] = value ?? string.Empty;
 		}
 
-		public static bool HasKey (string key)
-		{
-			return Values.ContainsKey (key);
-		}
-
-		public static void DeleteKey (string key)
-		{
-			Values.Remove (key);
-		}
-
 		public static void DeleteAll ()
 		{
 			Values.Clear ();
@@ -247,8 +228,10 @@ namespace UnityEngine
 			return type.IsInstanceOfType (asset) ? asset : null;
 		}
 
+		// Sound is not in the repository: a clip is blank, with the name the game asks for.
 		public static T Load<T> (string path) where T : Object
 		{
+			if (typeof(T) == typeof(AudioClip) && !Engine.Assets.ContainsKey (path)) return new AudioClip { name = System.IO.Path.GetFileName (path) } as T;
 			return Load (path) as T;
 		}
 
@@ -296,11 +279,6 @@ namespace UnityEngine
 			_pixels [y * width + x] = color;
 		}
 
-		public Color GetPixel (int x, int y)
-		{
-			return _pixels [y * width + x];
-		}
-
 		public void Apply ()
 		{
 		}
@@ -341,13 +319,13 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Vector3 mousePosition;
-		static bool _held, _down, _up;
+		static bool _held, _up;
 		static readonly HashSet<KeyCode> _keys = new HashSet<KeyCode> ();
 
 		public static void Press (Vector3 position)
 		{
 			mousePosition = position;
-			_held = _down = true;
+			_held = true;
 		}
 
 		public static void Release ()
@@ -364,24 +342,20 @@ namespace UnityEngine
 
 		internal static void EndFrame ()
 		{
-			_down = _up = false;
+			_up = false;
 		}
 
 		internal static void Reset ()
 		{
-			_held = _down = _up = false;
+			_held = _up = false;
 			_keys.Clear ();
 		}
 
 		public static bool GetMouseButton (int button) { return button == 0 && _held; }
 
-		public static bool GetMouseButtonDown (int button) { return button == 0 && _down; }
-
 		public static bool GetMouseButtonUp (int button) { return button == 0 && _up; }
 
 		public static bool GetKey (KeyCode key) { return _keys.Contains (key); }
-
-		public static bool GetKeyDown (KeyCode key) { return _keys.Contains (key); }
 	}
 }
 

@@ -1,11 +1,10 @@
 // Stand-in for the Unity engine: Transform and RectTransform (2D hierarchy: position and scale,
 // world position follows the parents' positions and scales; rotation is kept but does not turn children).
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		[EngineState] Transform _parent;
 		[EngineState] readonly List<Transform> _children = new List<Transform> ();
@@ -26,13 +25,6 @@ namespace UnityEngine
 				while (t._parent != null) t = t._parent;
 				return t;
 			}
-		}
-
-		public int childCount { get { return _children.Count; } }
-
-		public Transform GetChild (int index)
-		{
-			return _children [index];
 		}
 
 		public void SetParent (Transform p)
@@ -132,57 +124,6 @@ namespace UnityEngine
 			return t;
 		}
 
-		public Transform FindChild (string path)
-		{
-			return Find (path);
-		}
-
-		public void Translate (Vector3 translation)
-		{
-			position += translation;
-		}
-
-		public void Translate (float x, float y, float z)
-		{
-			position += new Vector3 (x, y, z);
-		}
-
-		public void Rotate (float x, float y, float z)
-		{
-			localRotation = Quaternion.Euler (localRotation.eulerAngles + new Vector3 (x, y, z));
-		}
-
-		public void SetAsLastSibling ()
-		{
-			if (_parent == null) return;
-			_parent._children.Remove (this);
-			_parent._children.Add (this);
-		}
-
-		public void SetAsFirstSibling ()
-		{
-			if (_parent == null) return;
-			_parent._children.Remove (this);
-			_parent._children.Insert (0, this);
-		}
-
-		public int GetSiblingIndex ()
-		{
-			return _parent == null ? 0 : _parent._children.IndexOf (this);
-		}
-
-		public void SetSiblingIndex (int index)
-		{
-			if (_parent == null) return;
-			_parent._children.Remove (this);
-			_parent._children.Insert (Mathf.Clamp (index, 0, _parent._children.Count), this);
-		}
-
-		public IEnumerator GetEnumerator ()
-		{
-			return new List<Transform> (_children).GetEnumerator ();
-		}
-
 		// The path of names from the root, as the host prints it.
 		public string Path ()
 		{
@@ -193,10 +134,5 @@ namespace UnityEngine
 	public class RectTransform : Transform
 	{
 		public Vector2 sizeDelta = new Vector2 (100f, 100f);
-
-		public Vector2 anchoredPosition {
-			get { return localPosition; }
-			set { localPosition = new Vector3 (value.x, value.y, localPosition.z); }
-		}
 	}
 }

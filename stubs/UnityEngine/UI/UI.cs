@@ -35,7 +35,6 @@ namespace UnityEngine.UI
 {
 	public class Button : Behaviour
 	{
-		public bool interactable = true;
 	}
 
 	public class ScrollRect : Behaviour
