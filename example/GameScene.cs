@@ -50,6 +50,7 @@ namespace Host
 			MenuManager menu = Add<MenuManager> (menuObj);
 			Serect_Ryouri serect = Add<Serect_Ryouri> (menuObj);
 			Add<FoodDrinkMangaer> (menuObj);
+			Add<RecipeBook_Next_Chk> (menuObj);
 			GameObject strip = Obj ("MenuRyouri", canvas, 0f, -5f);
 			MenuRyouri menuRyouri = Add<MenuRyouri> (strip);
 			GameObject drop = Obj ("DropRyouri", canvas);

@@ -168,11 +168,6 @@ public class DateManager : MonoBehaviour {
 		} else {
 			Data_syoki ();
 		}
-		// The review counter only advances once it has been started elsewhere; while it is 0 it
-		// stays 0.
-		if (ReviewCnt > 0) {
-			ReviewCnt += 1; 
-		}
 		// Set last so that readers waiting on it see fully loaded or initialized arrays.
 		LoadCheck = true; 
 	} 

@@ -491,6 +491,9 @@ public class MenuManager : MonoBehaviour
 
 	public void New_Recipe_Set(int book_nam)
 	{
+		// A new book waits in the book shop on the map: its badge and the arrow, as Map_Cat_Put.
+		Yajirushi_Put();
+		_chkImgae[2].enabled = true;
 	}
 
 	public bool Get_cafe_menu_open()

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 //**********************************************************
 //	起動廻数
@@ -25,9 +26,13 @@ public class ReviewManager : MonoBehaviour {
 		_review3.SetActive (false);
 	}
 
-	void Start () {
-		// Counts launches until ReviewMax and shows the prompt first at ReviewSta, then every
-		// ReviewHyo launches after that, e.g. Sta 5 and Hyo 3 show it on launches 5, 8 and 11.
+	IEnumerator Start () {
+		// Counts launches once the save is loaded, until ReviewMax, and shows the prompt first at
+		// ReviewSta, then every ReviewHyo launches after that, e.g. Sta 5 and Hyo 3 show it on
+		// launches 5, 8 and 11.
+		while (!DateManager.LoadCheck) {
+			yield return null;
+		}
 		if (DateManager.ReviewCnt < DateManager.ReviewMax) {
 			DateManager.ReviewCnt += 1;
 			DateManager.SaveSaveReview ();

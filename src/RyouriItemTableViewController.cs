@@ -74,7 +74,7 @@ public class RyouriItemTableViewController : TableViewController<RyouriItemData>
           Model.level = DateManager.Kaihatu_Ryouri[Num];
           Model.ryouri_Name = DateLoad.Ryouri_Name(Num);
           Model.syoji_Cnt = DateManager.Ryouri_Cnt[Num] + Language1.Gengo(20);
-          if (Kigu_num == 5)
+          if (Model.level == 5)
           {
               Model.level_up = Language1.Gengo(18);
           }

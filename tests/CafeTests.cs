@@ -106,6 +106,21 @@ public class CafeTests
 	}
 
 	[Fact]
+	public void APlayCostsTheCatStaminaAndCountsTowardItsLevelAndATiredCatGoesBackToTheRoom ()
+	{
+		OpenCafe ();
+		DateManager.Neko_Tai_Cnt [4] = 10;
+		int plays = DateManager.Neko_Level_Cnt [4];
+		WaitFor (() => CafeTimeManger.K_Ugoki [0] == 4);
+		foreach (int dish in new List<int> (CafeTimeManger.K_Menu0)) Serve (dish);
+		WaitFor (() => CafeTimeManger.K_Ugoki [0] == 13);
+		Assert.Equal (0, DateManager.Neko_Tai_Cnt [4]);
+		Assert.Equal (plays + 1, DateManager.Neko_Level_Cnt [4]);
+		Assert.Equal (4, DateManager.N_Seki [0]);
+		WaitFor (() => DateManager.N_Seki [0] == -1);
+	}
+
+	[Fact]
 	public void ReachingTheGoalLevelPlaysTheEndingAndAsksForAReviewAfterIt ()
 	{
 		OpenCafe ();

@@ -45,22 +45,58 @@ public class ExtrasTests
 		Assert.Equal (2, DateManager.Baito_Ugoki);
 	}
 
+	// Closes the program and launches it again: a new process has nothing but the save.
+	static void Launch (string prefs)
+	{
+		Engine.Quit ();
+		DateManager.ReviewCnt = 0;
+		Play.Start (prefs);
+		Play.Wait (1f);
+	}
+
 	[Fact]
 	public void TheLaunchCountShowsTheReviewPromptAndNotAgainStopsIt ()
 	{
-		DateManager.ReviewCnt = DateManager.ReviewHyo - 2;
 		string prefs = Play.Start ();
-		Play.Wait (0.1f);
+		Play.Wait (1f);
+		DateManager.ReviewCnt = DateManager.ReviewHyo - 2;
+		DateManager.SaveSaveReview ();
+		Launch (prefs);
 		Assert.Null (GameObject.Find ("Review"));
-		DateManager.ReviewCnt = DateManager.ReviewHyo - 1;
-		Play.Start (prefs);
-		Play.Wait (0.1f);
+		Assert.Equal (DateManager.ReviewHyo - 1, DateManager.ReviewCnt);
+		Launch (prefs);
 		Assert.NotNull (GameObject.Find ("Review"));
 		Play.Find<ReviewManager> ().Review1_BtnNo ();
 		Play.Find<ReviewManager> ().Review2_BtnNido ();
-		Assert.Equal (DateManager.ReviewMax, DateManager.ReviewCnt);
-		Play.Start (prefs);
-		Play.Wait (0.1f);
+		Launch (prefs);
 		Assert.Null (GameObject.Find ("Review"));
+		Assert.Equal (DateManager.ReviewMax, DateManager.ReviewCnt);
+	}
+
+	[Fact]
+	public void TheCreditsOpenTheSiteAndShareAScreenshotAndTheBackKeyQuits ()
+	{
+		CafeTests.OpenCafe ();
+		Play.Find<MenuManager> ().Btn_Menu (5);
+		Play.Wait (1.5f);
+		System.IO.TextWriter console = Console.Out;
+		System.IO.StringWriter output = new System.IO.StringWriter ();
+		Console.SetOut (output);
+		try {
+			Play.Find<BtnQuataNix> ().Btn_CR ();
+			Play.Find<TweetSet> ().BtnTweet ();
+			Play.Wait (1.5f);
+			Application.platform = RuntimePlatform.Android;
+			Input.SetKey (KeyCode.Escape, true);
+			Play.Wait (0.1f);
+		} finally {
+			Console.SetOut (console);
+			Input.SetKey (KeyCode.Escape, false);
+			Application.platform = RuntimePlatform.LinuxPlayer;
+		}
+		Assert.Contains ("[open url] http://plaza.example", output.ToString ());
+		Assert.Contains ("[share] " + DateManager.TweetTitle1, output.ToString ());
+		Assert.Contains (" " + Application.persistentDataPath + "/screenShot.png" + Environment.NewLine, output.ToString ());
+		Assert.True (Engine.QuitRequested);
 	}
 }

@@ -27,6 +27,17 @@ public class KitchenTests
 	}
 
 	[Fact]
+	public void TheDishListCountsToTheNextLevelAndSaysLevelMaxAtTheTop ()
+	{
+		OpenKitchen ();
+		Assert.StartsWith (Language1.Gengo (19), GameObject.Find ("levelUpLabel").GetComponent<UnityEngine.UI.Text> ().text);
+		DateManager.Kaihatu_Ryouri [0] = 5;
+		Play.Find<CookMainManagaer> ().Btn_Kigu (0);
+		Play.Wait (0.1f);
+		Assert.Equal (Language1.Gengo (18), GameObject.Find ("levelUpLabel").GetComponent<UnityEngine.UI.Text> ().text);
+	}
+
+	[Fact]
 	public void ACookedDishIsReadyAfterItsTimeAndCollectingAddsTheBatchToTheStock ()
 	{
 		OpenKitchen ();

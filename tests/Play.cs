@@ -12,6 +12,7 @@ public static class Play
 		prefs = prefs ?? Path.Combine (Path.GetTempPath (), Path.GetRandomFileName ());
 		Engine.Reset ();
 		DateManager.My_timeScale = 1f;
+		DateManager.LoadCheck = false;
 		PlayerPrefs.FilePath = prefs;
 		PlayerPrefs.Reload ();
 		Host.Scenes.Register ();
