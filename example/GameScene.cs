@@ -105,7 +105,7 @@ namespace Host
 
 			Wire (menu, "_tabBar", tab, "_menu_All", menuAll, "_menu_Icon", icons, "_menu_Ryouri", strip,
 				"_menuImage", tabs, "_chkImgae", 5, "_menuCafe_Open", Sprite ("menu_cafe_open"), "_menuCafe_Cloze", Sprite ("menu_cafe_close"),
-				"_menu_On", Sprite ("menu_on"), "_menu_Off", Sprite ("menu_off"), "_cafeMenuImage", Image ("BtnMenuCafe", canvas, "menu_cafe_close", 8f, -7f), "_scoreCanvas", score,
+				"_menu_On", Sprite ("menu_on"), "_menu_Off", Sprite ("menu_off"), "_cafeMenuImage", Image ("BtnMenuCafe", tab, "menu_cafe_close", 8f, 0f), "_scoreCanvas", score,
 				"_yajiObj", Add<YuraYuraUpDown> (Image ("Yajirushi", canvas, "yajirushi", 8f, -5.5f).gameObject, "habaWidth", 0.3f, "_speedX", 0.5f).gameObject);
 			Wire (haikei, "target_start", Obj ("Start", menuAll), "target_out", Obj ("Out", menuAll, 0f, -10f));
 			GameObject cafeMain = CafeMain (serect);
@@ -141,7 +141,7 @@ namespace Host
 			Transform c = help.transform.parent, kitchen = c.Find ("Cook/CookMainManager"), kaihatu = c.Find ("Cook/KaihatuMainManager"),
 				town = c.Find ("Map/MapMainManager/MapCanvas"), room = c.Find ("CatRoom/CatMainMangaer");
 			Transform[] over = {
-				c.Find ("BtnMenuCafe"),	// 0 open (or close) the menu
+				c.Find ("TabBar/BtnMenuCafe"),	// 0 open (or close) the menu
 				c.Find ("Menu_All/Icon2"),	// 1 the kitchen
 				c.Find ("Menu_All/Icon4"),	// 2 the cat room
 				c.Find ("Menu_All/Icon3"),	// 3 the map

@@ -43,8 +43,12 @@ public class KitchenTests
 		OpenKitchen ();
 		Cook (0);
 		Assert.Equal (1, DateManager.Kigu_Jyoutai [0]);
-		DateManager.My_timeScale = 1e6f;
-		Play.Wait (0.5f);
+		// Started an hour ago: the kitchen, opened again, loads the saved start and finds the dish done.
+		DateManager.Kigu_Time [0] = System.DateTime.Now.AddHours (-1).Ticks.ToString ();
+		Play.Find<MenuManager> ().Btn_Menu (1);
+		Play.Wait (1.5f);
+		Play.Find<MenuManager> ().Btn_Menu (2);
+		Play.Wait (1.5f);
 		Assert.Equal (2, DateManager.Kigu_Jyoutai [0]);
 		int batch = DateLoad.Kigu_Ryouri_Max [0, 0];
 		Assert.Equal (batch, DateManager.Kigu_Ryouri_Cnt [0]);

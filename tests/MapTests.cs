@@ -11,6 +11,16 @@ public class MapTests
 		Play.Wait (1.5f);
 	}
 
+	// The timer's saved start goes 31 minutes back; the map, opened again, loads it and the cat comes.
+	static void TimerEnds ()
+	{
+		DateManager.Neko_Map_Time = System.DateTime.Now.AddMinutes (-31).Ticks.ToString ();
+		Play.Find<MenuManager> ().Btn_Menu (1);
+		Play.Wait (1.5f);
+		Play.Find<MenuManager> ().Btn_Menu (3);
+		Play.Wait (1.5f);
+	}
+
 	// Taps the dialogue window until done.
 	static void Talk (System.Func<bool> done)
 	{
@@ -91,9 +101,7 @@ public class MapTests
 	{
 		OpenMap ();
 		Assert.Equal (1, DateManager.Neko_Map_Date [0]);
-		DateManager.My_timeScale = 1e6f;
-		Play.Wait (0.1f);
-		DateManager.My_timeScale = 1;
+		TimerEnds ();
 		Assert.Equal (2, DateManager.Neko_Map_Date [0]);
 
 		Play.Find<MapMainManager> ().Btn_Cat_In ();
@@ -109,9 +117,7 @@ public class MapTests
 
 		// The last cat of Neko_Map_Put: no timer after it.
 		DateManager.Neko_Map_Cnt = 8;
-		DateManager.My_timeScale = 1e6f;
-		Play.Wait (0.1f);
-		DateManager.My_timeScale = 1;
+		TimerEnds ();
 		Play.Find<MapMainManager> ().Btn_Cat_In ();
 		Talk (() => GameObject.Find ("BtnGet") != null);
 		Play.Find<CatGetMangaer> ().Btn_Get ();

@@ -15,8 +15,11 @@ namespace UnityEngine.UI
 
 	public class Text : Graphic
 	{
-		public string text = string.Empty;
+		string _text = string.Empty;
 		public int fontSize = 14;
+
+		// Given null, the engine's Text keeps an empty string.
+		public string text { get { return _text; } set { _text = value ?? string.Empty; } }
 	}
 
 	public class Image : Graphic
