@@ -556,9 +556,15 @@ public class CafeTimeManger : MonoBehaviour {
 		_getMangaer.Level_Put ();
 	}
 
-	// 演出が終わった 4レベルアップ 5食材解放
+	// 演出が終わった 3ネコLv 4レベルアップ 5食材解放
 	public void Get_hyouji_end (int nam) {
 		switch (nam) {
+		case 3:
+			// ネコLvの間に止めたレベルアップ
+			if (DateManager.CafeLevel_Mae < DateManager.CafeLevel) {
+				Cafe_lv_up_put ();
+			}
+			break;
 		case 4:
 			DateManager.CafeLevel_Mae++;
 			int zairyou = DateManager.CafeLevel_Mae - 1;

@@ -76,8 +76,8 @@ public class Cat_Gohan : MonoBehaviour {
 				_setumei[i].text = "？？？？？";
 				_catGohan[i].sprite = MySpriteManager.Sprite_CatGohan_all.GetSpriteByName ("CatFood-01", "CatFood-01_10");
 			}
-			// Runs on every pass, so only the last food slot decides whether _text2 shows.
-			if (hyouji <= 1) {
+			// The note on weaker food shows once more than one food is open.
+			if (lvMax <= 1) {
 				_text2.SetActive(false);
 			} else {
 				_text2.SetActive(true);

@@ -119,6 +119,7 @@ public class CookingTime : MonoBehaviour {
                 {
                     _kiguAni[i].SetInteger("Tyouri" , 0);
                     DateManager.Kigu_Jyoutai[i] = 0;
+                    _barObj[i].SetActive(false);
                 }else{
                     _ryouriImg[i].sprite = MySpriteManager.Sprite_Ryouri.GetSpriteByName("RyouriSprite", "RyouriSprite_" + DateManager.Kigu_Ryouri[i]);
                     // Equal bar max and count draw a full bar for a finished appliance.

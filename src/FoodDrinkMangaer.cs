@@ -77,8 +77,8 @@ public class FoodDrinkMangaer : MonoBehaviour
 				}
 			}
 		}
-		// When equipment 5 and 6 make the same sold-out dish, it is listed once, under 6.
-		if (DateManager.Kigu_Jyoutai[5] >= 1)
+		// When equipment 5 and 6 both make the same sold-out dish, it is listed once, under 6.
+		if (DateManager.Kigu_Jyoutai[5] >= 1 && DateManager.Kigu_Jyoutai[6] >= 1)
 		{
 			int num2 = DateManager.Kigu_Ryouri[5];
 			if (DateManager.Ryouri_Cnt[num2] == 0 && num2 == DateManager.Kigu_Ryouri[6])

@@ -121,8 +121,9 @@ public class GetMangaer : MonoBehaviour {
     // ランクアップの演出
     public void Level_Put() {
         if (_levelUp != null) {
-            // A rank-up requested while slot 4 or 5 is showing is dropped, not queued.
-            if (!_moveChk[4] && !_moveChk[5]) {  // ネコLv演出・素材解放演出中以外に実行
+            // A rank-up requested while slot 3, 4 or 5 is showing is dropped; the game asks again
+            // when that one ends.
+            if (!_moveChk[3] && !_moveChk[4] && !_moveChk[5]) {  // ネコLv演出・素材解放演出中以外に実行
                 _moveChk[4] = true;  // 演出中
                 CafeTimeManger.Get_Move_Chk = true;  // 演出中True 20170309
                 _levelUp.SetActive(true);

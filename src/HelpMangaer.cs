@@ -300,10 +300,10 @@ public class HelpMangaer : MonoBehaviour {
 			break;
 		case 36:
 			_ugoki = 38;
-			_yubi1.SetActive (false);
-			// The hand is hidden but target 26 is still unmasked; next_36_yubi shows the hand
-			// again there after the delay set in Btn_Put case 37.
 			btn_zahyo (26);
+			// Target 26 is unmasked but the hand is hidden; next_36_yubi shows the hand
+			// again there after the delay set in Btn_Put case 37.
+			_yubi1.SetActive (false);
 			break;
 		case 37:
 			_ugoki = 39;

@@ -490,11 +490,10 @@ public class Kyaku : MonoBehaviour {
 
 				bool flg = false;
 
-				// Removes each ordered item that matches a served dish. Removing inside the
-				// forward loop shifts the next item into index i, where it is then skipped for
-				// this pass.
-				for (int i = 0; i < kyaku_menyu.Count; i++){
-					for (int j = 0; j < tyumon.Count; j++){
+				// Removes the first ordered item that matches the dish just served (the last in
+				// tyumon); the dishes served before it already took their items.
+				for (int i = 0; i < kyaku_menyu.Count && !flg; i++){
+					for (int j = tyumon.Count - 1; j < tyumon.Count; j++){
 						if (tyumon[j] == kyaku_menyu[i]){
 							kyaku_menyu.RemoveAt(i);
 							flg = true;

@@ -64,7 +64,7 @@ public class MapMainManager : MonoBehaviour {
         bool hai1 = new_chk(DateManager.New_Recipe_Book);
         _newObj[0].SetActive(hai1);
 
-        bool hai2 = new_chk(DateManager.New_Interior_deskSet);
+        bool hai2 = new_chk(DateManager.New_Interior_deskSet) || new_chk(DateManager.New_Desk_Drink) || new_chk(DateManager.New_Desk_Food);
         _newObj[1].SetActive(hai2);
 
         bool hai3 = new_chk(DateManager.New_Kigu);
@@ -223,10 +223,9 @@ public class MapMainManager : MonoBehaviour {
         _catMapMangaer.Syoki_Set();
         _catGetMangaerObj.SetActive(false);
         _menuCanvas.SetActive(true);
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("SE0");
-        // StopSE runs right after PlaySE("SE0"), so any effect still playing from the cat screen
-        // is cut off.
+        // StopSE cuts off any effect still playing from the cat screen before the exit click.
         SingletonMonoBehaviour<AudioManager>.Instance.StopSE();
+        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("SE0");
         SingletonMonoBehaviour<AudioManager>.Instance.StopBGM();
         SingletonMonoBehaviour<AudioManager>.Instance.PlayBGM("BGM1");
         _menuManager.Btn_new_Chk();

@@ -164,6 +164,7 @@ public class MenuManager : MonoBehaviour
 		Cafe_in_end();
 		_menuImage[0].sprite = _menu_On;
 		_cafeMenuImage.sprite = _menuCafe_Cloze;
+		_bgm = 1;
 		SingletonMonoBehaviour<AudioManager>.Instance.PlayBGM("BGM2");
 		Menu_Hyouji();
 		_yajiObj.SetActive(value: false);

@@ -31,7 +31,8 @@ public class MyFunction{
 	/// </summary>
 	public static string Comma(int n) {
 
-		string s1 = n + "";
+		// The sign is put back at the end, so it is not counted as a digit.
+		string s1 = Mathf.Abs (n) + "";
 		string ans = "";
 		bool end = false;
 		// su is the length of the leading group, e.g. 2 for "12345", which gives "12" then ",345".
@@ -59,7 +60,7 @@ public class MyFunction{
 		} else {
 			ans = s1;
 		}
-		return ans;
+		return (n < 0 ? "-" : "") + ans;
 	}
 
 	/***********************

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Serect_Ryouri : MonoBehaviour
 {
-	private int _serect_Ryouri;
+	private int _serect_Ryouri = -1;
 
 	public void Ryouri_Serect(int ryo)
 	{

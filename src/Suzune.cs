@@ -22,8 +22,10 @@ public class Suzune : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// A request is consumed once, by resetting it to -1.
+		// A request is consumed once, by resetting it to -1. A move still waiting from the last
+		// stop is dropped, so it cannot redirect this trip.
 		if (CafeTimeManger.Suzune_Goto != -1) {
+			CancelInvoke ("next_ugoki");
 			obj_move (CafeTimeManger.Suzune_Goto);
 			CafeTimeManger.Suzune_Goto = -1;
 

@@ -50,6 +50,18 @@ public class CafeTests
 	}
 
 	[Fact]
+	public void SuzuneSentToACatFeedsItThoughHerNextWalkWasStillWaiting ()
+	{
+		OpenCafe ();
+		Suzune suzune = Play.Find<Suzune> ();
+		// As after a stop on her walk: the next walk waits half a second.
+		suzune.Invoke ("next_ugoki", 0.5f);
+		CafeTimeManger.Suzune_Goto = 0;
+		Play.Wait (1.5f);
+		Assert.Equal (GameObject.Find ("SuzuneTarget0").transform.position, suzune.transform.position);
+	}
+
+	[Fact]
 	public void ACustomerWhoWaitsTooLongLeavesUnpaid ()
 	{
 		OpenCafe ();
