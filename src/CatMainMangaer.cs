@@ -80,8 +80,7 @@ public class CatMainMangaer : MonoBehaviour {
 				int nam = i + 4;
 				catObj.transform.position = _target[nam].transform.position;
 				catObj.SetActive(true);
-				CatRoom m_cat = catObj.GetComponent<CatRoom>();
-				_catCatRoom[i] = m_cat;
+				_catCatRoom[i] = catObj.GetComponent<CatRoom>();
 				_catCatRoom [i].Syoki_Set (i);
 				_catObj [i] = catObj;
 			}
@@ -121,8 +120,7 @@ public class CatMainMangaer : MonoBehaviour {
 			DateManager.Neko_Tai_Cnt [syu] = DateLoad.Neko_Tai_Max;
 		} else {
 			int div = DateManager.Neko_Level [syu] - nam;
-			int get = DateLoad.Neko_Tai_Max / div;
-			DateManager.Neko_Tai_Cnt [syu] = get;
+			DateManager.Neko_Tai_Cnt [syu] = DateLoad.Neko_Tai_Max / div;
 		}
 		// Feeding time is stored as a tick string; Cat_Kakunin reads it back for the cooldown
 		// countdown.
@@ -130,8 +128,8 @@ public class CatMainMangaer : MonoBehaviour {
 
 		_gohanImage[syu].enabled = true;
 		
-		string obj = "CatFood-01_" + nam.ToString();
-		_gohanImage[syu].sprite = MySpriteManager.Sprite_CatGohan_all.GetSpriteByName ("CatFood-01", obj);
+		string sprite_name = "CatFood-01_" + nam.ToString();
+		_gohanImage[syu].sprite = MySpriteManager.Sprite_CatGohan_all.GetSpriteByName ("CatFood-01", sprite_name);
 		// Invoke needs a method name, so each cat has its own end handler; cats numbered above 9
 		// never get their eating animation ended.
 		switch (syu) {

@@ -52,7 +52,7 @@ public class Conpleet : MonoBehaviour
             }
         }
         // With no developed dish sumkaisu is 0, ave is NaN, and every star shows off.
-        float ave = (float)sum / (float)sumkaisu;
+        float ave = (float)sum / sumkaisu;
 
         for (int i = 0; i < 5; i++)
         {
@@ -94,7 +94,7 @@ public class Conpleet : MonoBehaviour
             }
         }
         // Returns NaN when no dish has a level above 0.
-        float ave = (float)sum / (float)sumkaisu;
+        float ave = (float)sum / sumkaisu;
 
        return ave;
     }
@@ -112,7 +112,7 @@ public class Conpleet : MonoBehaviour
             }
         }
         // Truncates, e.g. 7 of 30 developed gives 23%, not 23.3.
-        int ans = (int)((float)sumkaisu / (float)DateManager.Kaihatu_Max * 100);
+        int ans = (int)((float)sumkaisu / DateManager.Kaihatu_Max * 100);
         return ans;
     }
 

@@ -7,7 +7,6 @@ public class ImageVisible : MonoBehaviour
 {
 	private void Awake()
 	{
-		UnityEngine.UI.Image component = GetComponent<UnityEngine.UI.Image>();
-		Object.Destroy(component);
+		Object.Destroy(GetComponent<UnityEngine.UI.Image>());
 	}
 }

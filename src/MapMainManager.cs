@@ -61,14 +61,11 @@ public class MapMainManager : MonoBehaviour {
     /// </summary>
     private void new_set()
     {
-        bool hai1 = new_chk(DateManager.New_Recipe_Book);
-        _newObj[0].SetActive(hai1);
+        _newObj[0].SetActive(new_chk(DateManager.New_Recipe_Book));
 
-        bool hai2 = new_chk(DateManager.New_Interior_deskSet) || new_chk(DateManager.New_Desk_Drink) || new_chk(DateManager.New_Desk_Food);
-        _newObj[1].SetActive(hai2);
+        _newObj[1].SetActive(new_chk(DateManager.New_Interior_deskSet) || new_chk(DateManager.New_Desk_Drink) || new_chk(DateManager.New_Desk_Food));
 
-        bool hai3 = new_chk(DateManager.New_Kigu);
-        _newObj[2].SetActive(hai3);
+        _newObj[2].SetActive(new_chk(DateManager.New_Kigu));
 
     }
 

@@ -233,10 +233,8 @@ public class MenuManager : MonoBehaviour
 	/// </summary>
 	public void FadeScript_In_end()
 	{
-		int num = _befor_Menu - 1;
-		_menuImage[num].sprite = _menu_Off;
-		int num2 = _serect_Menu - 1;
-		_menuImage[num2].sprite = _menu_On;
+		_menuImage[_befor_Menu - 1].sprite = _menu_Off;
+		_menuImage[_serect_Menu - 1].sprite = _menu_On;
 		switch (_befor_Menu)
 		{
 		case 1:

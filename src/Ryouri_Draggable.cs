@@ -35,7 +35,7 @@ public class Ryouri_Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, 
 	private void UpdateDraggingObjectPos (PointerEventData pointerEventData)
 	{
 		if (draggingObject != null) {
-			Vector3 position = (Vector3)pointerEventData.position;
+			Vector3 position = pointerEventData.position;
 
 			Camera camera = pointerEventData.pressEventCamera;
 			Vector3 worldPoint;

@@ -12,7 +12,6 @@ public class SpriteKasanariUpdate : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Keeps z equal to y every frame, so depth follows vertical movement.
-		float temp = _obj.localPosition.y;
-		_obj.localPosition = new Vector3 (_obj.localPosition.x, _obj.localPosition.y, temp);
+		_obj.localPosition = new Vector3 (_obj.localPosition.x, _obj.localPosition.y, _obj.localPosition.y);
 	}
 }

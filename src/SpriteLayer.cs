@@ -19,8 +19,7 @@ public class SpriteLayer : MonoBehaviour {
 	void replacement(){
 		// Higher sprites draw behind lower ones; the y is scaled by 1000 to keep sub-unit steps
 		// apart, e.g. y 1.234 gives order -1234.
-		int retuTemp = (int)(transform.position.y * 1000) * -1;
-		_rendere.sortingOrder = retuTemp;
+		_rendere.sortingOrder = (int)(transform.position.y * 1000) * -1;
 	}
 
 }
