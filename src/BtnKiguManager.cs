@@ -65,12 +65,12 @@ public class BtnKiguManager : MonoBehaviour
     {
         for (int i = 0; i < 5; i++)
         {
-            GameObject obj2 = obj.transform.Find("S" + (i + 1).ToString()).gameObject;
+            GameObject star = obj.transform.Find("S" + (i + 1).ToString()).gameObject;
             if (i < lv)
             {
-                obj2.SetActive(true);
+                star.SetActive(true);
             }else{
-                obj2.SetActive(false);
+                star.SetActive(false);
             }
         }
     }

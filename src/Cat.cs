@@ -123,12 +123,12 @@ public class Cat : MonoBehaviour {
                     move_loot(0);  // 座席へ移動
                     break;
                 case 2:  // 滞在中
-                    int r1 = UnityEngine.Random.Range(0, _taikityu.Length);
-                    _animator.SetInteger("Ugoki", _taikityu[r1]);  // ランダム
+                    int taiki_set = UnityEngine.Random.Range(0, _taikityu.Length);
+                    _animator.SetInteger("Ugoki", _taikityu[taiki_set]);  // ランダム
                     break;
                 case 3:  // ネコ遊び
-                    int r2 = UnityEngine.Random.Range(0, _nekoasobi.Length);
-                    _animator.SetInteger("Ugoki", _nekoasobi[r2]);  // ランダム
+                    int asobi_set = UnityEngine.Random.Range(0, _nekoasobi.Length);
+                    _animator.SetInteger("Ugoki", _nekoasobi[asobi_set]);  // ランダム
                     // 向き調整用
                     switch (CafeTimeManger.Cat_ikisaki[CafeTimeManger.N_Target[_myNamber]]) {
                         // Unlike syoki, seats outside these two groups keep their current facing.
@@ -189,11 +189,11 @@ public class Cat : MonoBehaviour {
 
     // 目的地へ移動
     void move_loot(int nam) {
-        int n = CafeTimeManger.Cat_ikisaki[CafeTimeManger.N_Target[_myNamber]];
+        int ikisaki = CafeTimeManger.Cat_ikisaki[CafeTimeManger.N_Target[_myNamber]];
         switch (nam) {
             case 0:
                 // 入口から座席へ移動
-                _path = new Transform[] {transform, _target[n]};
+                _path = new Transform[] {transform, _target[ikisaki]};
                 break;
             case 1:
                 // 座席から出口へ移動
@@ -223,9 +223,9 @@ public class Cat : MonoBehaviour {
 
     // 座席のほうを向く
     void muki_chk(Transform[] path) {
-        int m = path.Length;
+        int path_cnt = path.Length;
         // Uses localPosition, so both ends must share a parent for the comparison to hold.
-        if (path[0].localPosition.x < path[m-1].localPosition.x) {
+        if (path[0].localPosition.x < path[path_cnt-1].localPosition.x) {
             // 右向き
             sayu_chk(true);
         } else {

@@ -82,8 +82,8 @@ public class CharPutManager : MonoBehaviour {
                     Destroy(script);
 
                     // Spawns directly at its seat, not at the entrance.
-                    int n = CafeTimeManger.Cat_ikisaki[CafeTimeManger.N_Target[i]];
-                    playerObj.transform.localPosition = _target[n].localPosition;
+                    int ikisaki = CafeTimeManger.Cat_ikisaki[CafeTimeManger.N_Target[i]];
+                    playerObj.transform.localPosition = _target[ikisaki].localPosition;
 
                     playerObj.SetActive(true);
                     // Syoki_Set runs after SetActive and after the position is set, so syoki's

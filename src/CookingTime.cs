@@ -166,10 +166,10 @@ public class CookingTime : MonoBehaviour {
                 }else{
                     _barMove[i].SetCnt(timer);
                     //残り時間表示
-                    float ans = DateLoad.Kigu_Kansei_Time[DateManager.Kigu_Ryouri[i]] - timer;
+                    float nokori_Time = DateLoad.Kigu_Kansei_Time[DateManager.Kigu_Ryouri[i]] - timer;
                     // TimeSecond output is read as [seconds, minutes, hours], shown as H:MM:SS,
                     // e.g. 3725 gives 1:02:05.
-                    int[] timee = MyFunction.TimeSecond((int)ans);
+                    int[] timee = MyFunction.TimeSecond((int)nokori_Time);
 
                     string estimatedTime = string.Empty;
                     estimatedTime = estimatedTime + timee[2].ToString()+":";

@@ -19,11 +19,10 @@ public class FoodDrinkMangaer : MonoBehaviour
 	{
 		DateManager.Desk_Food = new List<int>();
 		DateManager.Desk_Drink = new List<int>();
-		int num = DateManager.Ryouri_Cnt.Length;
-		for (int i = 0; i < num; i++)
+		int ryouri_kazu = DateManager.Ryouri_Cnt.Length;
+		for (int i = 0; i < ryouri_kazu; i++)
 		{
-			int num2 = DateManager.Ryouri_Cnt[i];
-			if (num2 <= 0)
+			if (DateManager.Ryouri_Cnt[i] <= 0)
 			{
 				continue;
 			}
@@ -63,10 +62,10 @@ public class FoodDrinkMangaer : MonoBehaviour
 		{
 			if (DateManager.Kigu_Jyoutai[i] >= 1)
 			{
-				int num = DateManager.Kigu_Ryouri[i];
-				if (DateManager.Ryouri_Cnt[num] == 0)
+				int ryouri = DateManager.Kigu_Ryouri[i];
+				if (DateManager.Ryouri_Cnt[ryouri] == 0)
 				{
-					if (DateLoad.Ryouri_Syurui[num] == 1)
+					if (DateLoad.Ryouri_Syurui[ryouri] == 1)
 					{
 						DateManager.Kari_Drink.Add(i);
 					}
@@ -80,8 +79,8 @@ public class FoodDrinkMangaer : MonoBehaviour
 		// When equipment 5 and 6 both make the same sold-out dish, it is listed once, under 6.
 		if (DateManager.Kigu_Jyoutai[5] >= 1 && DateManager.Kigu_Jyoutai[6] >= 1)
 		{
-			int num2 = DateManager.Kigu_Ryouri[5];
-			if (DateManager.Ryouri_Cnt[num2] == 0 && num2 == DateManager.Kigu_Ryouri[6])
+			int ryouri = DateManager.Kigu_Ryouri[5];
+			if (DateManager.Ryouri_Cnt[ryouri] == 0 && ryouri == DateManager.Kigu_Ryouri[6])
 			{
 				DateManager.Kari_Food.Remove(5);
 			}

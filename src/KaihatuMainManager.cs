@@ -299,8 +299,8 @@ public class KaihatuMainManager : MonoBehaviour {
 			// 正解音
 			AudioManager.Instance.PlaySE ("SE23");
 			// 料理の写真表示
-			string name = "RyouriSprite_" + _cook_recipi.ToString ();
-			_ryouri_Img.sprite = MySpriteManager.Sprite_Ryouri.GetSpriteByName ("RyouriSprite", name);
+			string sprite_name = "RyouriSprite_" + _cook_recipi.ToString ();
+			_ryouri_Img.sprite = MySpriteManager.Sprite_Ryouri.GetSpriteByName ("RyouriSprite", sprite_name);
 			_recipi_Name.text = DateLoad.Ryouri_Name(_cook_recipi);
 
 			// 既に作っていたら

@@ -595,12 +595,12 @@ public class Kyaku : MonoBehaviour {
 		float point_z = transform.localPosition.z - 0.2f;
 
 		clone.transform.localPosition = new Vector3(transform.localPosition.x, point_y, point_z);
-		Money_ObjBounce ret_point = clone.GetComponent<Money_ObjBounce>();
+		Money_ObjBounce add_money = clone.GetComponent<Money_ObjBounce>();
 
 		// Bounces straight up and down, with no horizontal drift, and lands at the customer's own
 		// height.
-		ret_point.Syoki_Set( 0.0f, transform.localPosition.y);
-		ret_point.Kingaku_Set( kinggaku );
+		add_money.Syoki_Set( 0.0f, transform.localPosition.y);
+		add_money.Kingaku_Set( kinggaku );
 
 		clone.SetActive(true);
 	}

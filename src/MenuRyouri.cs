@@ -101,8 +101,8 @@ public class MenuRyouri : MonoBehaviour
 		{
 			// Left edge of slot n. Example: PosX 10, Width 80, padding 20 puts slot 2 at
 			// 10+160+40=210.
-			float num = _PosX + _Width * (float)_ryouri_cnt + _padding_Width * (float)_ryouri_cnt;
-			Vector3 localPosition = new Vector3(num, _PosY, 0f);
+			float pos_x = _PosX + _Width * _ryouri_cnt + _padding_Width * _ryouri_cnt;
+			Vector3 localPosition = new Vector3(pos_x, _PosY, 0f);
 			GameObject gameObject = UnityEngine.Object.Instantiate(_prefab, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
 			gameObject.transform.SetParent(_prePut.transform);
 			gameObject.transform.localPosition = localPosition;
@@ -121,7 +121,7 @@ public class MenuRyouri : MonoBehaviour
 			_desk_food.Add(gameObject.transform.Find("Desk_Food").gameObject);
 			// Content width reaches half a slot plus padding past the last slot's left edge, so
 			// the scroll view can reach it.
-			float x = _PosX + _Width * (float)_ryouri_cnt + _padding_Width * (float)_ryouri_cnt + _Width / 2f + _padding_Width;
+			float x = _PosX + _Width * _ryouri_cnt + _padding_Width * _ryouri_cnt + _Width / 2f + _padding_Width;
 			_scrollContent.sizeDelta = new Vector2(x, 100f);
 			_ryouri_cnt++;
 		}
@@ -175,8 +175,8 @@ public class MenuRyouri : MonoBehaviour
 	{
 		// Remaining slots in this group; the first Kari_Ryouri.Count of them show the dish still
 		// cooking.
-		int num = Ryouri_Max - Desk_Ryouri.Count;
-		for (int i = 0; i < num; i++)
+		int aki_cnt = Ryouri_Max - Desk_Ryouri.Count;
+		for (int i = 0; i < aki_cnt; i++)
 		{
 			_ryouri_On_Image[_ryouri_cnt].enabled = false;
 			_objText[_ryouri_cnt].text = string.Empty;
@@ -187,8 +187,7 @@ public class MenuRyouri : MonoBehaviour
 				_ryouri_Off_Image[_ryouri_cnt].enabled = true;
 				_sunadokei_Image[_ryouri_cnt].enabled = true;
 				// Kari lists hold equipment indexes, so the dish comes from Kigu_Ryouri.
-				int num2 = DateManager.Kigu_Ryouri[Kari_Ryouri[i]];
-				string name = "RyouriSprite_" + num2;
+				string name = "RyouriSprite_" + DateManager.Kigu_Ryouri[Kari_Ryouri[i]];
 				_ryouri_Off_Image[_ryouri_cnt].sprite = MySpriteManager.Sprite_Ryouri.GetSpriteByName("RyouriSprite", name);
 			}
 			else
@@ -240,16 +239,16 @@ public class MenuRyouri : MonoBehaviour
 			Desk_Riset_Set();
 			return;
 		}
-		int count = DateManager.Desk_Drink.Count;
-		for (int i = 0; i < count; i++)
+		int drink_cnt = DateManager.Desk_Drink.Count;
+		for (int i = 0; i < drink_cnt; i++)
 		{
 			_objText[i].text = DateManager.Ryouri_Cnt[DateManager.Desk_Drink[i]].ToString();
 		}
-		int count2 = DateManager.Desk_Food.Count;
-		int num = count + count2;
+		int food_cnt = DateManager.Desk_Food.Count;
+		int all_cnt = drink_cnt + food_cnt;
 		int index = 0;
 		// Food counts start right after the drink entries.
-		for (int j = count; j < num; j++)
+		for (int j = drink_cnt; j < all_cnt; j++)
 		{
 			_objText[j].text = DateManager.Ryouri_Cnt[DateManager.Desk_Food[index]].ToString();
 			index++;

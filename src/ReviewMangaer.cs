@@ -8,24 +8,23 @@ public class ReviewMangaer : MonoBehaviour
 	private void Start()
 	{
 		_reviewObj.SetActive(value: false);
-		bool flag = false;
+		bool hyouji_chk = false;
 		// Asks on every ReviewHyo-th count strictly between 0 and ReviewMax. Example: ReviewHyo 5,
 		// ReviewMax 30 asks at 5, 10 … 25.
 		if (DateManager.ReviewCnt < DateManager.ReviewMax && DateManager.ReviewCnt > 0)
 		{
-			int num = DateManager.ReviewCnt % DateManager.ReviewHyo;
-			if (num == 0)
+			if (DateManager.ReviewCnt % DateManager.ReviewHyo == 0)
 			{
-				flag = true;
+				hyouji_chk = true;
 				_reviewObj.SetActive(value: true);
 			}
 		}
 		// A pending end-of-game request shows the prompt once if the count did not already.
-		if (!flag && DateManager.Review_Ending)
+		if (!hyouji_chk && DateManager.Review_Ending)
 		{
 			DateManager.Review_Ending = false;
 			_reviewObj.SetActive(value: true);
-			flag = true;
+			hyouji_chk = true;
 		}
 	}
 

@@ -40,8 +40,7 @@ public class RyouriItemTableViewController : TableViewController<RyouriItemData>
 
       List<int> Ryouri_Open = new List<int>();//開発済み料理
       List<int> Ryouri_Stop = new List<int>();//未開発料理
-      int Y = Toko_Kigu.Length;
-      for(int i = 0; i < Y; i++)
+      for(int i = 0; i < Toko_Kigu.Length; i++)
       {
           int n = Toko_Kigu[i];
           if(DateManager.Kaihatu_Ryouri[n] == 0)
@@ -56,9 +55,8 @@ public class RyouriItemTableViewController : TableViewController<RyouriItemData>
 
       tableData = new List<RyouriItemData>();
       // Appliance level is 1-based; the zero-based value indexes the max-count table.
-      int Kigu_num = DateManager.Kigu_Level[nam] - 1;
-      int Kigu_Max = Ryouri_Open.Count;
-      for(int i = 0; i < Kigu_Max; i++)
+      int Kigu_Lv = DateManager.Kigu_Level[nam] - 1;
+      for(int i = 0; i < Ryouri_Open.Count; i++)
       {
           int Num = Ryouri_Open[i];
           RyouriItemData Model;
@@ -66,8 +64,7 @@ public class RyouriItemTableViewController : TableViewController<RyouriItemData>
 
           // Dish number is shown 1-based and padded to three digits, e.g. 6 becomes "No.007".
           Model.nam = "No." + (Num + 1).ToString().PadLeft(3, '0');
-          int m = DateLoad.Kigu_Ryouri_Max[Kigu_num,Num];
-          Model.ryouri_cnt = m.ToString();
+          Model.ryouri_cnt = DateLoad.Kigu_Ryouri_Max[Kigu_Lv,Num].ToString();
           // Dish level is 1-based here too, so the profit table is indexed with level minus one.
           int Lv = DateManager.Kaihatu_Ryouri[Num] - 1;
           Model.rieki = MyFunction.Comma(DateLoad.Ryouri_Rieki[Lv, Num]) + Language1.Gengo(17);
@@ -92,8 +89,7 @@ public class RyouriItemTableViewController : TableViewController<RyouriItemData>
           {
             if(JikanC[j] != 0)
             {
-              int a = 23 - j;
-              Model.time_byou += (JikanC[j] + Language1.Gengo(a));
+              Model.time_byou += (JikanC[j] + Language1.Gengo(23 - j));
             }
           }//完成時間
 
@@ -398,17 +394,16 @@ public class RyouriItemTableViewController : TableViewController<RyouriItemData>
     private void btn_tyouri(RyouriItemTableViewCell cell)
     {
       RyouriItemData itemData = tableData[cell.DataIndex];
-      int a = itemData.kigu_Nam;
-      Ryouri_Gen_Riset(a);
+      Ryouri_Gen_Riset(itemData.kigu_Nam);
     }
 
     public void Ryouri_Gen_Riset(int kigu)
     {
     	int Ryouri_Num = DateManager.Kigu_Ryouri[kigu];
     	string Name = DateLoad.Ryouri_Name(Ryouri_Num);
-    	string text1 = Name  + " " + Language1.Gengo(58);
+    	string masege = Name  + " " + Language1.Gengo(58);
       //料理名　を料理ますか？
-      MasegeAlertViewController.Show(text1, new AlertViewOptions {
+      MasegeAlertViewController.Show(masege, new AlertViewOptions {
           cancelButtonTitle = Language1.Gengo(8),//いいえ
           cancelButtonDelegate = delegate() {
               SingletonMonoBehaviour<AudioManager> .Instance.PlaySE("SE0");

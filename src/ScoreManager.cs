@@ -112,8 +112,8 @@ public class ScoreManager : MonoBehaviour
 	/// </summary>
 	private void cafe_point_text()
 	{
-		bool flag = false;
-		bool flag2 = false;
+		bool lv_chk_end = false;
+		bool lv_up = false;
 		do
 		{
 			if (DateManager.CafeLevel < DateManager.CafeLevel_Max)
@@ -125,17 +125,17 @@ public class ScoreManager : MonoBehaviour
 					_cafePoint = DateManager.CafePoint;
 					DateManager.CafeLevel++;
 					level_Gen();
-					flag2 = true;
+					lv_up = true;
 					continue;
 				}
-				flag = true;
+				lv_chk_end = true;
 			}
 			else
 			{
-				flag = true;
+				lv_chk_end = true;
 			}
 		}
-		while (!flag);
+		while (!lv_chk_end);
 		if (DateManager.CafeLevel == DateManager.CafeLevel_Max)
 		{
 			_cafeText.text = "Max " + Language1.Gengo(37);
@@ -145,7 +145,7 @@ public class ScoreManager : MonoBehaviour
 			_cafeText.text = _cafePoint + "/" + DateLoad.LvUp_cafe[DateManager.CafeLevel] + Language1.Gengo(37);
 		}
 		// The level-up effect shows only when the cafe screen is open.
-		if (flag2 && _cafeManager.Get_cafeObj_Open())
+		if (lv_up && _cafeManager.Get_cafeObj_Open())
 		{
 			_cafeTimeManger.Cafe_lv_up_put();
 		}

@@ -101,12 +101,12 @@ public class Shop3_ItemTableViewController : TableViewController<Shop3_ItemData>
 		SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("SE0");
 		Shop3_ItemData itemData = tableData[cell.DataIndex];
 		string str_nedan = MyFunction.Comma (itemData.nedan);
-		string s = itemData.name + "[" + str_nedan + Language1.Gengo(17) + "]\n";
+		string masege = itemData.name + "[" + str_nedan + Language1.Gengo(17) + "]\n";
 		if (DateManager.MoneyPoint >= itemData.nedan) {
 
-			s += Language1.Gengo(45);
+			masege += Language1.Gengo(45);
 			
-			MasegeAlertViewController.Show (s,
+			MasegeAlertViewController.Show (masege,
 			                                new AlertViewOptions ()
 			                                {
 				cancelButtonTitle = Language1.Gengo(8),
@@ -170,8 +170,8 @@ public class Shop3_ItemTableViewController : TableViewController<Shop3_ItemData>
 				},
 			});
 		} else {
-			s += Language1.Gengo(46);
-			MasegeAlertViewController.Show (s,
+			masege += Language1.Gengo(46);
+			MasegeAlertViewController.Show (masege,
 			                                new AlertViewOptions ()
 			                                {
 				okButtonTitle = Language1.Gengo(9),
