@@ -28,7 +28,7 @@ public class Cat_Kakunin : MonoBehaviour {
 	[SerializeField]
 	private Text _lv_text;
 	private int _befor_lv;
-	private int _befor_Level;
+	private int _befor_Level_Cnt;
 
 
 	[SerializeField]
@@ -93,11 +93,10 @@ public class Cat_Kakunin : MonoBehaviour {
 		
 		catObj.transform.position = _target.transform.position;
 		catObj.SetActive(true);
-		CatRoom m_cat = catObj.GetComponent<CatRoom>();
 
 		// The copy keeps only its Animator; CatRoom is removed so it does not idle or react to
 		// taps.
-		Destroy(m_cat);
+		Destroy(catObj.GetComponent<CatRoom>());
 
 
 		_catObj = catObj;
@@ -131,14 +130,14 @@ public class Cat_Kakunin : MonoBehaviour {
 			_bar_Level.SetBar (DateLoad.Neko_LevelUp_Max [miman], 1, DateManager.Neko_Level_Cnt [_cat_syu]);	
 			_lv_text.text = DateManager.Neko_Level [_cat_syu].ToString ();
 			_befor_lv = DateManager.Neko_Level [_cat_syu];
-			_befor_Level = DateManager.Neko_Level_Cnt [_cat_syu];
+			_befor_Level_Cnt = DateManager.Neko_Level_Cnt [_cat_syu];
 		}
 		_bar_Tai.SetBar (DateLoad.Neko_Tai_Max, 1, DateManager.Neko_Tai_Cnt [_cat_syu]);
 	}
 	private void bar_set()
 	{
 		// Bars update only when level progress changes; a level-up redraws both bars from scratch.
-		if (_befor_Level != DateManager.Neko_Level_Cnt [_cat_syu]) {
+		if (_befor_Level_Cnt != DateManager.Neko_Level_Cnt [_cat_syu]) {
 			if (_befor_lv == DateManager.Neko_Level [_cat_syu]) {
 				_bar_Tai.SetCnt (DateManager.Neko_Tai_Cnt [_cat_syu]);
 				_bar_Level.SetCnt (DateManager.Neko_Level_Cnt [_cat_syu]);
@@ -239,8 +238,8 @@ public class Cat_Kakunin : MonoBehaviour {
 			_catMainMangaer.Cat_Cafe_Out (_cat_syu);
 			Btn_Exit ();
 		} else if (_btn_cafe_chk) {
-			bool _gekijyou_boo = _catMainMangaer.Cat_Cafe_In (_cat_syu);
-			if (_gekijyou_boo) {
+			bool seki_chk = _catMainMangaer.Cat_Cafe_In (_cat_syu);
+			if (seki_chk) {
 				Btn_Exit ();
 			} else {
 				_charManager.Syoki_Set(114,gameObject, false);

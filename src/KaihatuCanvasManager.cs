@@ -81,18 +81,18 @@ public class KaihatuCanvasManager : MonoBehaviour {
 
 		// 何かデータがあったか調べる
 		int[] serectZairyou = _zairyouSerectScprit.Get_serectZairyou ();
-		bool serectFlg = true;
+		bool nashiFlg = true;
 		for (int i = 0; i < serectZairyou.Length; i++) {
 			if (serectZairyou [i] >= 0) {
 				// 何かあった
-				serectFlg = false;
+				nashiFlg = false;
 				break;
 			}
 		}
 
 
 
-		if (!serectFlg) {
+		if (!nashiFlg) {
 			// 開発ボタン削除
 			_btn_kaihatu_off.SetActive (false);
 			// This static flag is what Btn_Kaihatu_Start checks, so it must stay in step with the
@@ -113,7 +113,7 @@ public class KaihatuCanvasManager : MonoBehaviour {
 		}
 
 		// The develop button bounces only when at least one ingredient is selected.
-		_btn_kaihatu_itween.iTween_Play (!serectFlg);
+		_btn_kaihatu_itween.iTween_Play (!nashiFlg);
 	}
 
 }

@@ -58,9 +58,9 @@ public class TapRyouri : MonoBehaviour,IPointerEnterHandler
         }
         else
         {
-            float Z_del = zahyou.x + Random.Range(-0.6f, 0.6f);
-            float Z_time = zahyou.y + Random.Range(-0.09f, 0.09f);
-            gameObject.transform.localPosition = new Vector3(Z_del, Z_time, zahyou.z);
+            float Z_x = zahyou.x + Random.Range(-0.6f, 0.6f);
+            float Z_y = zahyou.y + Random.Range(-0.09f, 0.09f);
+            gameObject.transform.localPosition = new Vector3(Z_x, Z_y, zahyou.z);
         }
 
     }

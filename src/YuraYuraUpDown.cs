@@ -10,7 +10,7 @@ public class YuraYuraUpDown : MonoBehaviour {
 	private float syokiX;
 	private float syokiY;
 	[SerializeField] private bool _up;
-	private bool _left;
+	private bool _right;
 	[SerializeField] private bool _rundom;
 	// Use this for initialization
 	/// <summary>
@@ -22,7 +22,7 @@ public class YuraYuraUpDown : MonoBehaviour {
 		syokiX = gameObject.transform.localPosition.x;//自分の今の座標
 		syokiY = gameObject.transform.localPosition.y;
 
-		_left = false;
+		_right = false;
 
 		// The speed is picked once, in Awake. For example, 2 with _rundom_haba 0.5 gives a value
 		// from 1.5 to 2.5.
@@ -66,20 +66,20 @@ public class YuraYuraUpDown : MonoBehaviour {
 		float x;
 
 
-		// When _left is true the object moves toward +x. The direction flips after passing syokiX
+		// When _right is true the object moves toward +x. The direction flips after passing syokiX
 		// ± habaWidth.
-		if(_left){//右に動く判定 
+		if(_right){//右に動く判定 
    			x = gameObject.transform.localPosition.x +_speedX * Time.deltaTime;
 
 			if(x > syokiX + habaWidth){
-				_left = false;
+				_right = false;
 			}
 	
 		}else{
 			x = gameObject.transform.localPosition.x -_speedX * Time.deltaTime;
 
 			if(x < syokiX - habaWidth){
-				_left = true;
+				_right = true;
 			}
 		}
 

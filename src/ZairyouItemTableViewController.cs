@@ -13,8 +13,8 @@ public class ZairyouItemTableViewController : TableViewController<ZairyouItemDat
 	public void Syokiset () {
 		// Generate cell data
 		tableData = new List<ZairyouItemData>();
-		int kaihatsuMax = DateManager.Zairyou_Max;
-		for (var i = 0; i < kaihatsuMax; i++) {
+		int zairyouMax = DateManager.Zairyou_Max;
+		for (var i = 0; i < zairyouMax; i++) {
 			int ryouGet = DateManager.Zairyou_Get [i];
 			// Only ingredients with an acquired count of at least 1 are listed.
 			if (ryouGet >= 1) {
